@@ -24,7 +24,8 @@ namespace LineData
             {
                 ConnectionString = DataManager.ConnectString,
                 DbType = DbType.Sqlite,
-                IsAutoCloseConnection = true
+                IsAutoCloseConnection = true,
+                InitKeyType = InitKeyType.Attribute
             });
 
 

@@ -12,10 +12,6 @@ namespace LineData
         /// </summary>
         public const int VERSON_NO = 77;
 
-        public static string Filename;
-
-        public static string ConnectString;
-
 
 
         /// <summary>
@@ -77,6 +73,28 @@ namespace LineData
             }
             // Upgrade runs on every start, new or old database, after the tables exist.
             Upgrade();
+        }
+
+        /// <summary>
+        /// Brings an older file up to VERSON_NO (kept in config under that name). InitTables has
+        /// already added missing tables and columns; this adds the config keys the file lacks and
+        /// the valve table with its default rows.
+        /// </summary>
+        private static void Upgrade()
+        {
+            int version;
+            int.TryParse(ConfigData.GetOne("VERSON_NO"), out version);
+            if (version >= VERSON_NO)
+            {
+                return;
+            }
+            ConfigData.Init();
+            GetDb().CodeFirst.InitTables(typeof(ValveModel));
+            if (ValveData.GetList().Count == 0)
+            {
+                ValveData.Init();
+            }
+            ConfigData.UpdateValue("VERSON_NO", VERSON_NO);
         }
     }
 }
