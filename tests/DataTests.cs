@@ -148,6 +148,17 @@ namespace LineMaster.Tests
         }
 
         [Fact]
+        public void Valve_UpdateNum_SwapsNumbers_UnknownCodeLeavesOthers()
+        {
+            ValveData.UpdateNum("MAIN_IN", 6);
+            ValveData.UpdateNum("NO_SUCH_VALVE", 2);
+            var nums = ValveData.GetAll();
+            Assert.Equal(6u, nums["MAIN_IN"]);
+            Assert.Equal(1u, nums["PIPE_START"]);
+            Assert.Equal(2u, nums["MAIN_OUT"]);
+        }
+
+        [Fact]
         public void Feed_WeightOfDay_FromSeededCurve()
         {
             Assert.Equal(600, FeedData.GetWeigh(25));

@@ -36,7 +36,7 @@ namespace LineData.Models
         public double HotScale { get; set; }
         public double WaterScale { get; set; }
         [SugarColumn(IsJson = true)]
-        public List<SwitchInfo> SwitchList { get; set; }
+        public List<SwitchInfo> SwitchList { get; set; } = new List<SwitchInfo>();
 
         public MealModel Clone()
         {
