@@ -36,9 +36,14 @@ namespace LineDevice
 
         public bool ALowSensor { get; set; }
 
+        public bool ALow { get { return ALowSensor; } }
+
+        public bool BLow { get { return BLowSensor; } }
+
         public DateTime HighLowTime { get; set; }
 
-        public int TankNo { get; set; }
+        // The same number as No, which callers set.
+        public int TankNo { get { return No; } set { No = value; } }
 
         /// <summary>
         /// Arguments are tank number, valve number (or ALL_VALVE) and true for open.
@@ -255,6 +260,7 @@ namespace LineDevice
                                 }
                                 var net = client.GetStream();
                                 this.SendLog("关闭阀：" + num.ToString());
+                                this.MakeGather(num, false);
                                 net.Write(cmd, 0, cmd.Length);
                                 res = this.GetNetRes(net, cmd, (byte[] buf) =>
                                 {
@@ -507,6 +513,8 @@ namespace LineDevice
                         // The literal 3 matches TIMEOUT_NUM.
                         while (!res && count < 3)
                         {
+                            // The connection of each attempt is closed after it.
+                            System.Net.Sockets.TcpClient client = null;
                             try
                             {
                                 if (IsDebug)
@@ -520,7 +528,7 @@ namespace LineDevice
                                 }
                                 else if (IsNet())
                                 {
-                                    var client = new System.Net.Sockets.TcpClient();
+                                    client = new System.Net.Sockets.TcpClient();
                                     if (!client.ConnectAsync(this.NetIp, this.NetPort).Wait(TIME_OUT))
                                     {
                                         this.ConnectError++;
@@ -562,6 +570,10 @@ namespace LineDevice
                                 {
                                     this.SendLog("运行出错");
                                 }
+                            }
+                            finally
+                            {
+                                client?.Close();
                             }
                             count++;
                         }
@@ -608,6 +620,8 @@ namespace LineDevice
                         int count = 0;
                         while (!res && count < 3)
                         {
+                            // The connection of each attempt is closed after it.
+                            System.Net.Sockets.TcpClient client = null;
                             try
                             {
                                 if (IsDebug)
@@ -623,7 +637,7 @@ namespace LineDevice
                                 }
                                 else
                                 {
-                                    var client = new System.Net.Sockets.TcpClient();
+                                    client = new System.Net.Sockets.TcpClient();
                                     if (!client.ConnectAsync(this.NetIp, this.NetPort).Wait(TIME_OUT))
                                     {
                                         this.ConnectError++;
@@ -648,6 +662,10 @@ namespace LineDevice
                                 {
                                     this.SendLog("停止出错");
                                 }
+                            }
+                            finally
+                            {
+                                client?.Close();
                             }
                             count++;
                         }
@@ -695,6 +713,7 @@ namespace LineDevice
                 {
                     if (CanWork)
                     {
+                        System.Net.Sockets.TcpClient client = null;
                         try
                         {
                             if (IsDebug)
@@ -707,7 +726,7 @@ namespace LineDevice
                                 master = Modbus.Device.ModbusSerialMaster.CreateRtu(Port);
                             }
                             else {
-                                var client = new System.Net.Sockets.TcpClient();
+                                client = new System.Net.Sockets.TcpClient();
                                 if (!client.ConnectAsync(this.NetIp, this.NetPort).Wait(TIME_OUT))
                                 {
                                     this.ConnectError++;
@@ -742,6 +761,10 @@ namespace LineDevice
                             {
                                 SendLog("通讯超时");
                             }
+                        }
+                        finally
+                        {
+                            client?.Close();
                         }
 
 
@@ -782,7 +805,9 @@ namespace LineDevice
         public enum ValveParam : byte
         {
             SLAVE_VALVE_CLOSE = 0x0,
-            SLAVE_VALVE_OPEN = 0x1
+            SLAVE_VALVE_OPEN = 0x1,
+            Close = SLAVE_VALVE_CLOSE,
+            Open = SLAVE_VALVE_OPEN
         }
 
         public enum AddrParam : byte
@@ -1027,6 +1052,8 @@ CmdType cmd, byte param, ushort value, CmdType cmd1, byte param1, ushort value1,
                                 }
 
                                 res = DoNetWait(net, sendata);
+                                net.Close();
+                                client.Close();
                                 count++;
                             }
                         }
@@ -1102,6 +1129,8 @@ CmdType cmd, byte param, ushort value, CmdType cmd1, byte param1, ushort value1,
                                 }
 
                                 res = DoNetWait(net, sendata);
+                                net.Close();
+                                client.Close();
                                 count++;
                             }
                         }
@@ -1159,7 +1188,8 @@ CmdType cmd, byte param, ushort value, CmdType cmd1, byte param1, ushort value1,
             ErrorLog?.Invoke(txt);
         }
 
-        public int ScaleNo { get; set; }
+        // The same number as No, which callers set.
+        public int ScaleNo { get { return No; } set { No = value; } }
 
         public event Action<int, double> Gather;
 

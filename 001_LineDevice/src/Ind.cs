@@ -7,7 +7,7 @@ namespace LineDevice
 {
     public class Ind: Ww
     {
-        public const byte NUM_BIT = 0x03;       //位数位
+        public const byte NUM_BIT = 0x07;       //位数位
         public const byte OVERFLOW_BIT = 0x04;  //溢出位
         /// <summary>
         /// 溢出
@@ -111,8 +111,8 @@ namespace LineDevice
                 }
                 // Example: field "1234" with PointOne gives 123.4; with Ten it gives 12340.
                 double d = double.Parse(str);
-                // Only the low two bits of byte 1 select the decimal position. The mask allows
-                // values 0 to 3, so Hundred through PointOne are the cases reached here.
+                // The low three bits of byte 1 select the decimal position, Hundred through
+                // PointZeroZeroZeroZeroOne.
                 switch ((NumBit)(byte)(mData[1] & NUM_BIT))
                 {
                     case NumBit.Hundred://百位
