@@ -67,6 +67,8 @@ namespace DeviceSimulator
                     var p = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,wait-slave,link={0} tcp:127.0.0.1:{1}", link, device.Port)) { UseShellExecute = false });
                     lock (mSocats)
                         mSocats.Add(p);
+                    if (!mRun)
+                        p.Kill();
                     p.WaitForExit();
                     lock (mSocats)
                         mSocats.Remove(p);
