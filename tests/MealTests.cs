@@ -183,11 +183,17 @@ namespace LineMaster.Tests
         [Fact]
         public void Run_MovesTankThroughItsPhases_FillsBothBranchesToPlan()
         {
+            var meal = MealData.GetList(mGroupId)[0];
+            meal.WaterStatus = 1;
+            meal.FieldWater = 2;
+            MealData.SaveOne(meal);
             var context = started();
             var job = context.JobList[0];
             runUntil(job, () => job.Status == TankStatus.End);
 
-            Assert.Equal(new[] { "+W", "+C", "+P", "+O", "+P", "+O", "+W", "+O" }, mOpt.Works.Where(t => t[0] == '+').Select(t => t.Substring(0, 2)));
+            // Water, charge, push and out per branch, clean water, the rest out, then 2 kg of
+            // water to each of the three fed fields.
+            Assert.Equal(new[] { "+W", "+C", "+P", "+O", "+P", "+O", "+W", "+O", "+O", "+O", "+O" }, mOpt.Works.Where(t => t[0] == '+').Select(t => t.Substring(0, 2)));
             Assert.All(context.BranchAdvanceList.SelectMany(t => t.FieldList), t => Assert.Equal(t.TotalWeight, t.Weight, 3));
             Assert.Equal(-1, context.TankGroupLine.TankIndex);
 

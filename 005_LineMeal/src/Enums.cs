@@ -29,6 +29,7 @@ namespace LineMeal
         Push,
         Out,
         Clean,
+        WaterOut,
         Drain,
         Wash,
         End

@@ -303,9 +303,9 @@ namespace LineMeal
 
         /// <summary>
         /// Plans the current meal: per branch and field the feed (head feed of the day by the feed
-        /// curve × heads × meal and branch percent, over the meals the branch takes) and the mix
-        /// (feed × (1 + Scale)), with the error flags; then the tanks' plans, each a batch of whole
-        /// branches up to the tank's capacity, handed to the tanks in turn.
+        /// curve × heads + the field's gap, × meal and branch percent, over the meals the branch
+        /// takes) and the mix (feed × (1 + Scale)), with the error flags; then the tanks' plans,
+        /// each a batch of whole branches up to the tank's capacity, handed to the tanks in turn.
         /// </summary>
         public void BuildAdvance()
         {
@@ -343,6 +343,12 @@ namespace LineMeal
                     double day = Math.Max(0, Utils.GetHeadWeight(Params.FeedStyle, branch, field, feed) * field.Num + field.GapWeight);
                     fa.FeedWeight = day * meal.Percent * branch.Percent / 10000d / Math.Max(1, branch.MealCount);
                     fa.TotalWeight = fa.FeedWeight * (1 + meal.Scale);
+                    if (meal.WithoutFeed == 1)
+                    {
+                        // A meal without feed (无料) gives water, WaterScale times the feed.
+                        fa.TotalWeight = fa.FeedWeight * meal.WaterScale;
+                        fa.FeedWeight = 0;
+                    }
                     advance.Num += field.Num;
                     if (fa.TotalWeight <= 0 && !advance.IsFieldError)
                     {

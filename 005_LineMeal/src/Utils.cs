@@ -22,6 +22,7 @@ namespace LineMeal
                 case TankStatus.Push: return "推料";
                 case TankStatus.Out: return "下料";
                 case TankStatus.Clean: return "清罐";
+                case TankStatus.WaterOut: return "栏位加水";
                 case TankStatus.Drain: return "排水";
                 case TankStatus.Wash: return "洗管";
                 case TankStatus.End: return "结束";

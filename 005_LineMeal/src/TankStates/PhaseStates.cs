@@ -337,7 +337,7 @@ namespace LineMeal.TankStates
                 Job.IsMark = true;
                 Job.FieldStart = weight + field.Weight;
                 Open(Group.Out.Code, Rate(field.TotalWeight - field.Weight));
-                port(0);
+                Port(0);
                 return;
             }
             bool clean = !Job.IsClean && advance.Push.Count > 1;
@@ -357,12 +357,12 @@ namespace LineMeal.TankStates
             var speed = Job.GetBranch().SpeedData;
             if (field.Weight >= field.TotalWeight - (next >= 0 ? speed.FeedSwitchFly : speed.FeedFly) * 1000)
             {
-                port(1);
+                Port(1);
                 if (next >= 0)
                 {
                     Job.FieldIndex = next;
                     Job.FieldStart = weight;
-                    port(0);
+                    Port(0);
                     Context.Save();
                 }
                 else
@@ -376,21 +376,6 @@ namespace LineMeal.TankStates
             ChangeSpeed(field.TotalWeight - field.Weight);
         }
 
-        private void port(int optType)
-        {
-            Job.OptType = optType;
-            Context.OptProxy.Port(Job.TankIndex, Job.FieldIndex);
-        }
-
-        public override void Close()
-        {
-            if (IsStart)
-            {
-                port(1);
-            }
-            base.Close();
-        }
-
         protected override void Done()
         {
             if (Job.WorkIndex + 1 < Job.BranchOrder.Count)
@@ -400,14 +385,73 @@ namespace LineMeal.TankStates
             }
             else
             {
-                Job.Next(TankStatus.Drain);
+                Job.Next(WaterOutState.IsWater(Context.CurrentMeal) ? TankStatus.WaterOut : TankStatus.Drain);
             }
         }
     }
 
     /// <summary>
+    /// With the meal's field water (加水): after WaterDelay minutes, gives every fed field of the
+    /// plan FieldWater kg, branch by branch.
+    /// </summary>
+    public class WaterOutState : TankState
+    {
+        public WaterOutState(TankJob job) : base(job) { }
+
+        public static bool IsWater(MealModel meal)
+        {
+            return meal.WaterStatus == 1 && meal.FieldWater > 0;
+        }
+
+        public override void Handler()
+        {
+            double water = Context.CurrentMeal.FieldWater * 1000;
+            if (!Job.IsMark)
+            {
+                Job.IsMark = true;
+                Job.NextTime = DateTime.Now.AddMinutes(Context.IsImitated ? 0 : Context.CurrentMeal.WaterDelay);
+                Job.WorkIndex = 0;
+                Job.FieldIndex = OutState.NextField(Job.GetAdvance(), 0);
+                Context.Save();
+            }
+            if (DateTime.Now < Job.NextTime)
+            {
+                Thread.Sleep(TankJob.WAIT_DELAY);
+                return;
+            }
+            if (Job.FieldIndex < 0)
+            {
+                if (Job.WorkIndex + 1 >= Job.BranchOrder.Count)
+                {
+                    Done();
+                    return;
+                }
+                Job.WorkIndex++;
+                Job.FieldIndex = OutState.NextField(Job.GetAdvance(), 0);
+                return;
+            }
+            double weight = Job.GetWeight();
+            if (!IsStart)
+            {
+                Job.FieldStart = weight;
+                Open(Group.Out.Code, Rate(water));
+                Port(0);
+                return;
+            }
+            if (Job.FieldStart - Weigh(Job.FieldStart - water) >= water)
+            {
+                Close();
+                Job.FieldIndex = OutState.NextField(Job.GetAdvance(), Job.FieldIndex + 1);
+                Context.Save();
+            }
+        }
+
+        protected override void Done() { Job.Next(TankStatus.Drain); }
+    }
+
+    /// <summary>
     /// Stops the stirrer and adds the water that pushes the pipe's feed out, plus the water kept
-    /// in the tank.
+    /// in the tank and the fields' water.
     /// </summary>
     public class CleanState : TankState
     {
@@ -420,7 +464,12 @@ namespace LineMeal.TankStates
                 Context.OptProxy.StopStir(Job.TankIndex);
             }
             string group = Job.GetPlan().Clean == CleanStyle.Circulate ? Group.WaterAscent.Code : Group.Water.Code;
-            if (Fill(Job.GetAdvance().Push[0].Weight + Context.Params.LastWaterWeight, group, Context.Params.ClearSpeed))
+            double water = Job.GetAdvance().Push[0].Weight + Context.Params.LastWaterWeight;
+            if (WaterOutState.IsWater(Context.CurrentMeal))
+            {
+                water += Context.CurrentMeal.FieldWater * 1000 * Job.BranchOrder.Sum(i => Context.BranchAdvanceList[i].FieldList.Count(t => t.TotalWeight > 0));
+            }
+            if (Fill(water, group, Context.Params.ClearSpeed))
             {
                 Done();
             }

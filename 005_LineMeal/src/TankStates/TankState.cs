@@ -18,6 +18,7 @@ namespace LineMeal.TankStates
         private double mWatchWeight;
         private DateTime mWatchTime;
         private int mBranchIndex = -1;
+        private bool mIsPort;
 
         protected TankJob Job { get; private set; }
         protected MealContext Context { get { return Job.Context; } }
@@ -41,6 +42,10 @@ namespace LineMeal.TankStates
         /// </summary>
         public virtual void Close()
         {
+            if (mIsPort)
+            {
+                Port(1);
+            }
             if (IsStart && !string.IsNullOrEmpty(Job.OptGroup))
             {
                 Job.Work(Job.OptGroup, 1, 0, mBranchIndex);
@@ -60,6 +65,16 @@ namespace LineMeal.TankStates
             Job.Work(group, 0, speed, branchIndex);
             IsStart = true;
             mWatchTime = DateTime.MinValue;
+        }
+
+        /// <summary>
+        /// Opens (0) or closes (1) the valve of the job's current field.
+        /// </summary>
+        protected void Port(int optType)
+        {
+            Job.OptType = optType;
+            Context.OptProxy.Port(Job.TankIndex, Job.FieldIndex);
+            mIsPort = optType == 0;
         }
 
         /// <summary>
@@ -171,6 +186,7 @@ namespace LineMeal.TankStates
                 case TankStatus.Charge: Job.IsChargeAlarm = on; break;
                 case TankStatus.Push: Job.IsPushAlarm = on; break;
                 case TankStatus.Out: Job.IsOutAlarm = on; break;
+                case TankStatus.WaterOut: Job.IsWaterOutAlarm = on; break;
                 case TankStatus.Drain: Job.IsDrainAlarm = on; break;
                 default: Job.IsCleanAlarm = on; break;
             }
@@ -189,6 +205,7 @@ namespace LineMeal.TankStates
                 case TankStatus.Push: return new PushState(job);
                 case TankStatus.Out: return new OutState(job);
                 case TankStatus.Clean: return new CleanState(job);
+                case TankStatus.WaterOut: return new WaterOutState(job);
                 case TankStatus.Drain: return new DrainState(job);
                 case TankStatus.Wash: return new WashState(job);
                 default: return new WaitStirState(job);
