@@ -25,6 +25,12 @@ namespace LineCore
         public static bool IsRegister { get; set; }
         public static bool IsErrorMode { get; set; }
         public static bool IsStatistics { get; set; }
+        // Older names of the current switches.
+        public static bool IsTest { get => MealManager.IsTestWater; set => MealManager.IsTestWater = value; }
+        public static bool IsImitate { get => MealManager.IsImitate; set => MealManager.IsImitate = value; }
+        public static bool IsDebug { get => DeviceManager.IsDebug; set => DeviceManager.IsDebug = value; }
+        public static bool IsOpen => DeviceManager.Flow != null;
+        public static void RefreshDebug() { DeviceManager.RefreshDebug(); }
 
         /// <summary>
         /// Order matters: the database must exist before config flags are read, and options are

@@ -4,6 +4,7 @@ using LineDevice;
 using LineZenvovan.Net.Socket;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 
 namespace LineCore
@@ -546,6 +547,23 @@ namespace LineCore
         {
             get { return mFlows; }
         }
+
+        // Older single-line API: the first device of each kind, and the current operation runner.
+        public static Tank Main => mMains.Values.FirstOrDefault();
+        public static Board Branch => mBoards.Values.FirstOrDefault();
+        public static Ww MainInd => scale(TankData.GetList().Select(t => t.ScaleId));
+        public static Ww AscentInd => scale(AscentData.GetList().Select(t => t.ScaleId));
+        public static Inverter MainVlt => mInverters.Values.FirstOrDefault();
+        public static My Flow => mFlows.Values.FirstOrDefault();
+        private static Ww scale(IEnumerable<int> ids) => ids.Where(id => mScales.ContainsKey(id)).Select(id => mScales[id]).FirstOrDefault();
+        public static int Opt(string group, int optType, int speed, List<BranchModel> branches, int branchIndex, int fieldIndex) => OptParser.Work(group, optType, speed, TankData.GetList().FirstOrDefault(), branches, branchIndex, fieldIndex);
+        public static Dictionary<string, string> GetOptDefine() => OptGroup.Groups;
+        public static void UpdateOpts() { OptParser.UpdateOpts(); }
+        public static ushort GetValveNum(string code) => (ushort)ValveData.GetList().First(v => v.Code == code).Num;
+        // Valve numbers are read from ValveData on each GetValveNum, so nothing is cached.
+        public static void UpdateValves() { }
+        // Board watch lists come from the saved branches.
+        public static void UpdateBoards(List<ushort> addrList) { UpdateBoardValves(); }
 
         /// <summary>
         /// 设备是否有故障

@@ -78,3 +78,10 @@ namespace LineCore {
         }
     }
 }
+
+namespace LineCore {
+    /// <summary>
+    /// Direction of an op group: 0 runs its open sequence, 1 its close sequence (OptParser.Work).
+    /// </summary>
+    public enum OperateType { OPEN, CLOSE }
+}

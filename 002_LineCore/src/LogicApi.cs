@@ -397,7 +397,7 @@ namespace LineCore
             }
             else if (obj.Value == LineData.OptGroup.Pickling.Code || obj.Value == LineData.OptGroup.PicklingOff.Code)
             {
-                if (tank.Dosing == null)
+                if (tank.Pickling == null)
                 {
                     return "未配置酸洗桶";
                 }

@@ -317,8 +317,8 @@ aHbahuFS4FiJkBCTBU9XQ1eaTI/rt6Y7kirsf1hdPkwhBJ+0aZ6E2GGAg66cTr2M
         }
 
         /// <summary>
-        /// Returns an empty model on any decrypt or parse failure, never null, unless the JSON
-        /// itself is the literal null.
+        /// Returns an empty model on any decrypt or parse failure, never null (BouncyCastle 2
+        /// decrypts empty data to an empty text, which parses to null).
         /// </summary>
         public static RegisterModel GetRegisterInfo()
         {
@@ -328,7 +328,7 @@ aHbahuFS4FiJkBCTBU9XQ1eaTI/rt6Y7kirsf1hdPkwhBJ+0aZ6E2GGAg66cTr2M
                 string xx = LineData.ConfigData.GetOne("REGISTER_DATA");
                 byte[] bs = RsaHelper.decryptByPublicKey(xx, PUBLIC_KEY);
                 string ss = System.Text.Encoding.UTF8.GetString(bs);
-                model = Newtonsoft.Json.JsonConvert.DeserializeObject<RegisterModel>(ss);
+                model = Newtonsoft.Json.JsonConvert.DeserializeObject<RegisterModel>(ss) ?? model;
             }
             catch (Exception)
             {
