@@ -11,8 +11,7 @@ using Xunit;
 namespace LineMaster.Tests
 {
     /// <summary>
-    /// The auto jobs through AutoContext, with the scale and op groups as test doubles (the
-    /// LogicApi-based tests wait for LineCore to build).
+    /// The auto jobs through AutoContext, with the scale and op groups as test doubles.
     /// </summary>
     [Collection("Static")]
     public class AutoTests : IDisposable
