@@ -309,8 +309,6 @@ namespace LineCore
                     {
                         ZenvovanManager.Stop();
                     }
-
-                    Thread.Sleep(KEEP_TIME);
                 }
                 catch (Exception ex)
                 {
@@ -321,6 +319,7 @@ namespace LineCore
                         LogData.Add("RUN", 0, "Core task:" + ex.Message);
                     }
                 }
+                Thread.Sleep(KEEP_TIME);
             }
         }
     }

@@ -48,11 +48,11 @@ namespace LineCore {
         /// <summary>
         /// Persisted under FERMENT_AUTO_STIR on every change, so stir cycles survive a restart.
         /// </summary>
-        public static Dictionary<int,AutoStir> FermentAutoDict { get; private set; }
+        public static Dictionary<int,AutoStir> FermentAutoDict { get; private set; } = new Dictionary<int,AutoStir>();
         /// <summary>
         /// Not persisted; hammer cycles are lost on restart.
         /// </summary>
-        public static Dictionary<int, HammerWork> HammerWorkDict { get; private set; }
+        public static Dictionary<int, HammerWork> HammerWorkDict { get; private set; } = new Dictionary<int, HammerWork>();
 
         private static Thread mThread;
         private static bool mIsRun;
