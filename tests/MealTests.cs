@@ -2,78 +2,30 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
+using LineCore;
 using LineData;
 using LineData.Models;
+using LineDevice;
 using LineMeal;
-using LineMeal.Contract;
 using Xunit;
 
 namespace LineMaster.Tests
 {
     /// <summary>
-    /// The feeding engine through MealContext on a temp database with one tank group, one tank,
-    /// two branches and a meal; devices are small doubles of the Contract interfaces, the tank
-    /// weight imitated through IDevice.ImitateWeight.
+    /// The feeding engine through MealContext as MealManager joins it with the real proxies, on a
+    /// temp database with one tank group, one tank, two branches and a meal; DeviceManager in
+    /// debug mode with unconnected devices, the tank weight imitated through IDevice.ImitateWeight.
+    /// MealTask is not run: the licence check keeps it suspended (CoreTests).
     /// </summary>
     [Collection("Static")]
     public class MealTests : IDisposable
     {
-        private class Device : IDevice
-        {
-            public readonly Dictionary<int, double> Weights = new Dictionary<int, double>();
-            public double GetWeight(int id) { return Weights.TryGetValue(id, out double w) ? w : 0; }
-            public void ImitateWeight(int id, double weight) { Weights[id] = weight; }
-            public void ChangeSpeed(int id, int speed) { }
-            public void CheckBranch(bool toClose = false) { }
-            public void CheckAscent() { }
-            public void GetHighLow(int id, out bool aHigh, out bool aLow, out bool bHigh, out bool bLow) { aHigh = aLow = bHigh = bLow = false; }
-            public bool OpenTower(TowerModel tower) { return true; }
-            public bool CloseTower(TowerModel tower) { return true; }
-            public bool OpenValve(int id, ushort num) { return true; }
-            public bool CloseValve(int id, ushort num) { return true; }
-            public void OpenGather(int tankIndex) { }
-            public void CloseGather(int tankIndex) { }
-            public void GetFlow(int id, out double rate, out double flow) { rate = flow = 0; }
-            public bool IsVltError(int id) { return false; }
-            public bool StopInverter(int id) { return true; }
-        }
-
-        /// <summary>Records each operation group opened (+) and closed (-).</summary>
-        private class Opt : IOpt
-        {
-            public MealContext Context;
-            public readonly List<string> Works = new List<string>();
-            public void Work(int tankIndex, int branchIndex = -1)
-            {
-                var job = Context.JobList[tankIndex];
-                lock (Works) Works.Add((job.OptType == 0 ? "+" : "-") + job.OptGroup);
-            }
-            public bool Port(int tankIndex, int fieldIndex) { return true; }
-            public void StartStir(int tankIndex, bool isTransport = false) { }
-            public void StopStir(int tankIndex) { }
-            public bool IsTestWater() { return false; }
-            public bool IsStir(int tankIndex) { return true; }
-            public int AddFrequence() { return 0; }
-        }
-
-        private class Net : INet
-        {
-            public readonly List<string> Histories = new List<string>();
-            public void UploadHistory(string history) { Histories.Add(history); }
-            public void UpdateRun() { }
-            public void UploadLog(string log) { }
-            public void UpdateConfig() { }
-        }
-
         private readonly string mFile = Path.Combine(Path.GetTempPath(), "linemeal_" + Guid.NewGuid().ToString("N") + ".db");
         private readonly int mGroupId;
         private readonly int mTankId;
         private readonly int mMealId;
         private readonly double mHead;
-        private readonly Device mDevice = new Device();
-        private readonly Opt mOpt = new Opt();
-        private readonly Net mNet = new Net();
+        private readonly List<string> mLog = new List<string>();
 
         public MealTests()
         {
@@ -82,6 +34,7 @@ namespace LineMaster.Tests
             DataManager.InitDatabase();
             // 1 kg of mix per 100 units of pipe.
             ConfigData.UpdateValue("UNIT_WATER_WEIGHT", 1);
+            ConfigData.UpdateValue("MODE_DEBUG", true);
             var db = DataManager.GetDb();
             mGroupId = db.Insertable(new TankGroupModel { No = 1, IsMeal = true }).ExecuteReturnIdentity();
             mTankId = db.Insertable(new TankModel { No = 1, GroupId = mGroupId, GroupNo = 1, ScaleId = 1, MaxWeight = 1000 }).ExecuteReturnIdentity();
@@ -92,35 +45,42 @@ namespace LineMaster.Tests
             {
                 No = i + 1,
                 GroupId = branchGroup,
+                BoardId = 1,
                 Birthday = birthday,
                 MainLen = 100,
                 FieldNum = 2,
-                FieldList = n.Select((num, j) => new FieldInfo { No = j + 1, Num = num, LineLen = 100 }).ToList()
+                FieldList = n.Select((num, j) => new FieldInfo { No = j + 1, Num = num, LineLen = 100, DeviceAddr = (ushort)(i + 1), DevicePort = (ushort)(j + 1) }).ToList()
             })).ToList();
             mMealId = MealData.AddOne(new MealModel { TankGroupId = mGroupId, StartTime = 600, Scale = 3, Percent = 100, DayCount = 1 });
             MealData.UpdateBranchRelation(mMealId, ids, new List<int> { 1, 1 }, new List<int> { 100, 50 });
             mHead = FeedData.GetWeigh(30);
+
+            DeviceManager.Scales[1] = new Ww { NoConnect = true };
+            DeviceManager.Boards[1] = new Board { NoConnect = true };
+            DeviceManager.Init();
+            OptParser.UpdateOpts();
+            MealManager.Init();
         }
 
         public void Dispose()
         {
+            MealManager.Stop();
+            DeviceManager.Scales.Remove(1);
+            DeviceManager.Boards.Remove(1);
             File.Delete(mFile);
         }
 
-        private MealContext join(MealContext context)
+        private double weight()
         {
-            context.DeviceProxy = mDevice;
-            context.OptProxy = mOpt;
-            context.NetProxy = mNet;
-            mOpt.Context = context;
-            context.IsImitated = true;
-            return context;
+            return DeviceManager.Scales[1].Weight * 1000;
         }
 
-        /// <summary>A context of the group with its meal due now, started by one Run.</summary>
+        /// <summary>The group's context with its meal due now, started by one Run.</summary>
         private MealContext started()
         {
-            var context = join(MealContext.Recover(mGroupId, null));
+            var context = MealManager.Contexts[mGroupId];
+            context.IsImitated = true;
+            context.Log += t => mLog.Add(t);
             context.UpdateMeal();
             context.MealTime = DateTime.Now;
             context.Run();
@@ -191,17 +151,20 @@ namespace LineMaster.Tests
             var job = context.JobList[0];
             runUntil(job, () => job.Status == TankStatus.End);
 
-            // Water, charge, push and out per branch, clean water, the rest out, then 2 kg of
-            // water to each of the three fed fields.
-            Assert.Equal(new[] { "+W", "+C", "+P", "+O", "+P", "+O", "+W", "+O", "+O", "+O", "+O" }, mOpt.Works.Where(t => t[0] == '+').Select(t => t.Substring(0, 2)));
+            // Push and out per branch; the tank is cleaned for the rest of the last branch; then
+            // field water.
+            var phases = new[] { TankStatus.Water, TankStatus.Ferment, TankStatus.Dosing, TankStatus.Charge, TankStatus.Stir, TankStatus.WaitFeed,
+                TankStatus.Push, TankStatus.Out, TankStatus.Push, TankStatus.Out, TankStatus.Clean, TankStatus.Out, TankStatus.WaterOut, TankStatus.Drain, TankStatus.End };
+            Assert.Equal(phases.Select(t => "<罐1" + Utils.GetTankStatus(t) + ">"), mLog.Where(t => t.StartsWith("<罐")));
             Assert.All(context.BranchAdvanceList.SelectMany(t => t.FieldList), t => Assert.Equal(t.TotalWeight, t.Weight, 3));
+            Assert.Equal(ValveCmd.ValveParam.SLAVE_VALVE_CLOSE, DeviceManager.Boards[1].GetValveStatus(2, 2));
+            Assert.False(job.IsSignalAlarm);
             Assert.Equal(-1, context.TankGroupLine.TankIndex);
 
             context.Run();
             Assert.Equal(MealStatus.Wait, context.Status);
             var history = Assert.Single(MealHistoryData.GetByDate(DateTime.Today, DateTime.Today.AddDays(1)));
             Assert.Equal(new[] { 1, 2 }, history.BranchList.Select(t => t.No));
-            Assert.Single(mNet.Histories);
             Assert.Equal(DateTime.Today.AddDays(DateTime.Now.Hour < 10 ? 0 : 1).AddMinutes(600), context.MealTime);
         }
 
@@ -211,7 +174,6 @@ namespace LineMaster.Tests
             var context = started();
             var job = context.JobList[0];
             runUntil(job, () => job.Status == TankStatus.Water && job.CurrentState.IsStart);
-            mOpt.Works.Clear();
 
             job.Suspend();
             Assert.True(job.IsDoing());
@@ -219,14 +181,14 @@ namespace LineMaster.Tests
             job.Run();
             Assert.True(job.IsSuspend);
             Assert.Equal(TankStatus.Water, job.Status);
-            Assert.Equal(0, mDevice.GetWeight(1));
-            Assert.Equal(new[] { "-" + OptGroup.Water.Code }, mOpt.Works);
+            Assert.Equal(0, weight());
+            Assert.Equal(OptGroup.Water.Code, job.OptGroup);
+            Assert.Equal(1, job.OptType);
 
             job.Recovery();
             runUntil(job, () => job.Status != TankStatus.Water);
             Assert.False(job.IsSuspend);
-            Assert.Equal(new[] { "-", "+", "-" }, mOpt.Works.Select(t => t.Substring(0, 1)));
-            Assert.Equal(context.TotalWeight * 0.75, mDevice.Weights[1] * 1000, 3);
+            Assert.Equal(context.TotalWeight * 0.75, weight(), 3);
         }
 
         [Fact]
@@ -236,7 +198,12 @@ namespace LineMaster.Tests
             runUntil(context.JobList[0], () => context.JobList[0].Status == TankStatus.Out);
 
             string json = TankGroupData.GetList(null).Single(t => t.Id == mGroupId).MealRun;
-            var recovered = join(MealContext.Recover(mGroupId, json));
+            // Rebuilt and bound as MealManager and MealTask do.
+            var recovered = MealContext.Recover(mGroupId, json);
+            new LineCore.MealProxy.DeviceProxy().BindContext(recovered);
+            new LineCore.MealProxy.OptProxy().BindContext(recovered);
+            new LineCore.MealProxy.NetProxy().BindContext(recovered);
+            recovered.IsImitated = true;
             var job = recovered.Jobs[mTankId];
             Assert.Equal(MealStatus.RUNNING, recovered.Status);
             Assert.Equal(mMealId, recovered.CurrentMeal.Id);
