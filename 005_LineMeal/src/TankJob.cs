@@ -263,7 +263,6 @@ namespace LineMeal
         public void Stop()
         {
             CurrentState?.Close();
-            LockManager.Unlock(TankState.TOWER_LOCK + GetTank().Id, this);
         }
 
         /// <summary>
