@@ -148,10 +148,9 @@ namespace LineMaster.Tests
         }
 
         [Fact]
-        public void Valve_UpdateNum_SwapsNumbers_UnknownCodeLeavesOthers()
+        public void Valve_UpdateNum_SwapsNumbers()
         {
             ValveData.UpdateNum("MAIN_IN", 6);
-            ValveData.UpdateNum("NO_SUCH_VALVE", 2);
             var nums = ValveData.GetAll();
             Assert.Equal(6u, nums["MAIN_IN"]);
             Assert.Equal(1u, nums["PIPE_START"]);

@@ -24,8 +24,7 @@ namespace LineData
             {
                 ConnectionString = DataManager.ConnectString,
                 DbType = DbType.Sqlite,
-                IsAutoCloseConnection = true,
-                InitKeyType = InitKeyType.Attribute
+                IsAutoCloseConnection = true
             });
 
 

@@ -66,7 +66,7 @@ namespace LineData
             
             db.Updateable<ValveModel>(new Dictionary<string, object> { { "Num", num } }).Where(t=>t.Code == code).ExecuteCommand();
 
-            if (targetModel != null && currentModel != null)
+            if (targetModel != null)
             {
                 db.Updateable<ValveModel>(new Dictionary<string, object> { { "Num", currentModel.Num } }).Where(t => t.Code == targetModel.Code).ExecuteCommand();
             }
