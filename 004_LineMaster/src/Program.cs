@@ -38,7 +38,7 @@ namespace LineMaster
                     // The relative file name lands in the current working directory. A second
                     // crash with the same timestamp appends to the same file.
                     System.IO.File.AppendAllText("CurrentDomain_UnhandledException" +
-                        System.DateTime.Now.ToString("yyyy_MM_dd_HH_hh_ss") + ".txt", msg);
+                        System.DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss") + ".txt", msg);
                 }
                 catch (Exception)
                 {
@@ -54,7 +54,7 @@ namespace LineMaster
                 try
                 {
                     System.IO.File.AppendAllText("Application_ThreadException" +
-                        System.DateTime.Now.ToString("yyyy_MM_dd_HH_hh_ss") + ".txt", msg);
+                        System.DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss") + ".txt", msg);
                 }
                 catch (Exception)
                 {
@@ -83,13 +83,12 @@ namespace LineMaster
             //判断进程是否运行
             foreach (var tempProcess in Process.GetProcessesByName(process.ProcessName))
             {
-                // Returns true only when another process with the same name exists and the
-                // executing assembly path, with '/' turned into '\', equals this process's main
-                // module path.
+                // Returns true only when another process with the same name runs from the
+                // executing assembly path, with '/' turned into '\'.
                 if (tempProcess.Id != process.Id)
                 {
                     if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") ==
-                        process.MainModule.FileName)
+                        tempProcess.MainModule.FileName)
                     {
                         return true;
                     }

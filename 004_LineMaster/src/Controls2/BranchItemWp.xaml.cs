@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using LineData;
 using LineMeal;
 
 namespace LineMaster.Controls2

@@ -1,0 +1,12 @@
+using System.Windows;
+
+namespace LineMaster
+{
+    public partial class MainWp : Window
+    {
+        public MainWp()
+        {
+            InitializeComponent();
+        }
+    }
+}
