@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using LineData;
 using LineCore;
 using LineData.Models;
+using Toast = LineUI.Toast2;
 
 namespace LineMaster
 {
@@ -609,7 +610,7 @@ namespace LineMaster
 
         private void vSpeed_Click(object sender, EventArgs e)
         {
-            BranchParam frm = new BranchParam(mData.SpeedData);
+            Widgets.BranchParam2 frm = new Widgets.BranchParam2(mData.SpeedData);
             frm.ShowDialog();
         }
 
