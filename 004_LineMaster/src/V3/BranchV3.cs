@@ -59,8 +59,15 @@ namespace LineMaster.V3
         /// 所有通讯板卡
         /// </summary>
         private Dictionary<int, ComModel> mBoradDict;
-        public BranchV3()
+
+        /// <summary>
+        /// Edits the alternate plan (BranchSubData, 分路替换) instead of the live branches
+        /// </summary>
+        private readonly bool mSub;
+        public BranchV3() : this(false) { }
+        protected BranchV3(bool sub)
         {
+            mSub = sub;
             InitializeComponent();
             initView();
             this.Disposed += BranchV3_Disposed;
@@ -229,6 +236,7 @@ namespace LineMaster.V3
                 // Item 0 of vOutCom and vMainId is an empty entry meaning none, so board i sits at
                 // index i + 1.
                 vOutCom.SelectedIndex = 0;
+                vBordId.SelectedIndex = -1;
                 for (var i = 0; i < mBorad.Count; i++)
                 {
                     if (mBorad[i].Id == mData.BoardId)
@@ -279,8 +287,9 @@ namespace LineMaster.V3
                 mData.DeviceNum = int.Parse(vDeviceNum.Text);
                 mData.MainLen = double.Parse(vMainLen.Text);
                 mData.GroupId = mGroup[vGroup.SelectedIndex].Id;
-                // With no boards BoardId becomes 0, which vSave rejects.
-                mData.BoardId = mBorad.Count > 0 ? mBorad[vBordId.SelectedIndex].Id : 0;
+                // With no board selected (none in the list, or the branch's board is gone)
+                // BoardId becomes 0, which vSave rejects.
+                mData.BoardId = vBordId.SelectedIndex > -1 ? mBorad[vBordId.SelectedIndex].Id : 0;
                 mData.PushStatus = vPushStatus.IsChecked ? 0 : 1;
                 mData.DrainStatus = vDrainStatus.IsChecked ? 0 : 1;
                 mData.ViewColumn = int.Parse(vViewColumn.Text);
@@ -428,7 +437,7 @@ namespace LineMaster.V3
         /// </summary>
         private void freshList()
         {
-            mList = BranchData.GetList();
+            mList = mSub ? BranchSubData.GetList().ToList<BranchModel>() : BranchData.GetList();
             vBranch.Items.Clear();
             // An empty table opens a blank new branch instead of an empty list.
             if (mList.Count == 0)
@@ -546,25 +555,31 @@ namespace LineMaster.V3
             {
                 // ExistNo leaves out the branch's own Id when editing, and 0 when adding, so a
                 // branch may keep its number.
-                if (BranchData.ExistNo(mData.No, mData.Id))
+                if (mSub ? BranchSubData.ExistNo(mData.No, mData.Id) : BranchData.ExistNo(mData.No, mData.Id))
                 {
                     Toast2.Show("编号已存在");
                     return;
                 }
-                BranchData.SaveOne(mData);
+                if (mSub) BranchSubData.SaveOne(mData); else BranchData.SaveOne(mData);
             }
             else
             {
-                if (BranchData.ExistNo(mData.No, 0))
+                if (mSub ? BranchSubData.ExistNo(mData.No, 0) : BranchData.ExistNo(mData.No, 0))
                 {
                     Toast2.Show("编号已存在");
                     return;
                 }
                 mData.Birthday = BranchData.GetBirthday(100);
                 // mId takes the new Id so freshList reselects the inserted branch.
-                mId = BranchData.AddOne(mData);
+                mId = mSub ? BranchSubData.AddOne(mData) : BranchData.AddOne(mData);
             }
             Toast2.Show("保存成功");
+            // The alternate plan is not live, so nothing is pushed to the net, meals or boards.
+            if (mSub)
+            {
+                freshList();
+                return;
+            }
             // Set before freshList, which reads it to update board valves.
             mChangeBranch = true;
             // The managers are refreshed only after the row is stored.
@@ -593,6 +608,12 @@ namespace LineMaster.V3
                 ch.OK += () =>
                 {
                     // Deletes by mId, the branch last loaded into the form.
+                    if (mSub)
+                    {
+                        BranchSubData.DeleteOne(mId);
+                        ch.Close();
+                        return;
+                    }
                     BranchData.DeleteOne(mId);
                     LineCore.NetManager.UpdateBranch();
                     LineCore.MealManager.UpdateMeal();

@@ -238,7 +238,7 @@ namespace LineMaster.V3
 			numKey.SetPlace(place);
 			numKey.SetMin(min);
 			numKey.SetMax(max);
-			numKey.Ok += delegate(System.Windows.Controls.Control s, double w)
+			numKey.Ok += delegate(Control s, double w)
 			{
 				control.Text = w.ToString();
 				numKey.Close();
