@@ -79,6 +79,11 @@ namespace LineMaster.V3
         }
 
         private void changeBranch(BranchModel branch) {
+            // Keeps the shown branch's edits in mDict before its items go.
+            foreach (SwitchItem old in vSwitch.Controls.OfType<SwitchItem>().ToList()) {
+                old.SaveData();
+                old.Dispose();
+            }
             vSwitch.Controls.Clear();
             foreach (var item in mDict[branch.Id]) {
                 // Always found, because mDict lists are built from mGroup.
