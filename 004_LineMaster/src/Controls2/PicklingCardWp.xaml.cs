@@ -1,8 +1,12 @@
 using LineData.Models;
+using System;
 using System.Windows.Controls;
 
 namespace LineMaster.Controls2
 {
+    /// <summary>
+    /// 酸洗桶 and its stirrer.
+    /// </summary>
     public partial class PicklingCardWp : UserControl
     {
         public PicklingCardWp()
@@ -12,6 +16,14 @@ namespace LineMaster.Controls2
 
         public void UpdateView(PicklingModel data)
         {
+            try
+            {
+                vTitle.Content = string.Format("酸洗桶{0}", data.No);
+                CardView.ShowStir(vStir, data.MainId, data.StirNum);
+            }
+            catch (Exception)
+            {
+            }
         }
     }
 }

@@ -165,7 +165,11 @@ namespace LineMaster.Controls2
                 }
                 else
                 {
-                    TaskManager.StartHammer(mData.Id);
+                    var err = TaskManager.StartHammer(mData.Id);
+                    if (!string.IsNullOrEmpty(err))
+                    {
+                        Toast2.Show(err);
+                    }
                 }
             }
             catch (Exception)

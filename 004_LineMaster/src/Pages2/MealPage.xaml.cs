@@ -561,7 +561,7 @@ namespace LineMaster.Pages2
                 var item = arg1.Tag as SwitchInfo;
                 item.Percent = percent;
                 int left = 100 - percent;
-                int nextIndex = 0;
+                int nextIndex = -1;
                 for (int i = 0; i < mTowerSwitch.Count; i++)
                 {
                     var temp = mTowerSwitch[i];
@@ -574,10 +574,9 @@ namespace LineMaster.Pages2
                         left -= temp.Percent;
                     }
                 }
-                // nextIndex holds the index of the last tower other than the edited one. When that
-                // index is 0 (the edited tower is the only one, or the only other tower is first),
-                // the remainder is not added back, and the total can fall below 100.
-                if (nextIndex > 0)
+                // nextIndex holds the index of the last tower other than the edited one, -1 when
+                // there is none; that tower takes the remainder.
+                if (nextIndex > -1)
                 {
                     mTowerSwitch[nextIndex].Percent += left;
                 }
@@ -585,6 +584,31 @@ namespace LineMaster.Pages2
                 vFeedSwitchList.ItemsSource = mTowerSwitch;
             }
             catch (Exception ex)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Wires a tower row's button of the split list to xTowerPercent_CustomHandle.
+        /// </summary>
+        private void xTowerPercent_Loaded(object sender, RoutedEventArgs e)
+        {
+            var button = sender as Custom.InputButton;
+            button.SetConfig(0, 100, 0);
+            button.CustomHandle -= xTowerPercent_CustomHandle;
+            button.CustomHandle += xTowerPercent_CustomHandle;
+        }
+
+        /// <summary>
+        /// A new meal's tank group changes its pens, so the preview is rebuilt (MealV2 does the same).
+        /// </summary>
+        private void vGroupId_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            try
+            {
+                calcStatus();
+            }
+            catch (Exception)
             {
             }
         }

@@ -63,6 +63,7 @@ namespace LineMaster.Pages2
                 {
                     vTop.Children.Clear();
                     vBranch.Children.Clear();
+                    mBranchIndex = -1;
                 }
 
                 mTankGroup = TankGroupData.GetList();
