@@ -1,4 +1,5 @@
 using LineCore;
+using LineData;
 using System;
 using System.Windows.Forms;
 
