@@ -16,5 +16,26 @@ namespace LineData
             }
             return q.OrderBy("No").ToList();
         }
+
+        /// <summary>Whether another port (not excludeId) of the same type already has number no.</summary>
+        public static bool ExistNo(int comType, int no, int excludeId)
+        {
+            return GetDb().Queryable<ComModel>().Where(t => t.ComType == comType && t.No == no && t.Id != excludeId).Any();
+        }
+
+        public static int ToAdd(ComModel model)
+        {
+            return GetDb().Insertable(model).ExecuteReturnIdentity();
+        }
+
+        public static void ToEdit(ComModel model)
+        {
+            GetDb().Updateable(model).ExecuteCommand();
+        }
+
+        public static void ToDelete(int id)
+        {
+            GetDb().Deleteable<ComModel>().In(id).ExecuteCommand();
+        }
     }
 }

@@ -135,7 +135,8 @@ namespace LineMaster.V3
         {
             try
             {
-                LineCore.DeviceManager.Inverters[mData.Id].IsError();
+                // IsError is true when the inverter reports a fault.
+                LineUI.Toast2.Show(LineCore.DeviceManager.Inverters[mData.Id].IsError() ? "变频器故障" : "变频器无故障");
             }
             catch (Exception)
             {

@@ -42,9 +42,10 @@ namespace LineMaster.V3
                 string filename = vStartDate.CurrentTime.ToString("yyyyMMdd") + "_" + vEndDate.CurrentTime.ToString("yyyyMMdd");
 
                 SaveFileDialog dialog = new SaveFileDialog();
-                dialog.Filter = "xls files(*.xls)|*.xls";
+                // XSSFWorkbook writes the xlsx format.
+                dialog.Filter = "xlsx files(*.xlsx)|*.xlsx";
                 dialog.FileName = filename;
-                dialog.DefaultExt = "xls";
+                dialog.DefaultExt = "xlsx";
                 dialog.AddExtension = true;
                 dialog.RestoreDirectory = true;
                 if (dialog.ShowDialog() == DialogResult.OK)
@@ -63,7 +64,10 @@ namespace LineMaster.V3
 
                     XSSFWorkbook workBook = new XSSFWorkbook();
                     getTemplate(workBook, exprotType, data);
-                    workBook.Write(new FileStream(dialog.FileName, FileMode.Create, FileAccess.ReadWrite));
+                    using (var stream = new FileStream(dialog.FileName, FileMode.Create, FileAccess.ReadWrite))
+                    {
+                        workBook.Write(stream);
+                    }
                 }
                 Close();
             }

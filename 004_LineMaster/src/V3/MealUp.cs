@@ -30,7 +30,8 @@ namespace LineMaster.V3
                 // vDay starts at 30 and changes only through the keypad; any exception from
                 // parsing or the upload is swallowed, and the dialog then stays open.
                 var vMsg = LineCore.NetManager.MealUp(int.Parse(vDay.Text));
-                if (String.IsNullOrEmpty(vMsg))
+                // An empty result means the upload succeeded; otherwise it is the error message.
+                if (!String.IsNullOrEmpty(vMsg))
                 {
                     LineUI.Toast2.Show(vMsg);
                 }
