@@ -62,5 +62,26 @@ namespace LineData
         {
             GetDb().Updateable<AscentModel>(new Dictionary<string, object> { { column, value } }).Where(t => t.Id == id).ExecuteCommand();
         }
+
+        /// <summary>Whether another row (not excludeId) already has number no.</summary>
+        public static bool ExistNo(int no, int excludeId)
+        {
+            return GetDb().Queryable<AscentModel>().Where(t => t.No == no && t.Id != excludeId).Any();
+        }
+
+        public static int ToAdd(AscentModel model)
+        {
+            return GetDb().Insertable(model).ExecuteReturnIdentity();
+        }
+
+        public static void ToEdit(AscentModel model)
+        {
+            GetDb().Updateable(model).ExecuteCommand();
+        }
+
+        public static void ToDelete(int id)
+        {
+            GetDb().Deleteable<AscentModel>().In(id).ExecuteCommand();
+        }
     }
 }

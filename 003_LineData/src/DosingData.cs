@@ -20,5 +20,26 @@ namespace LineData
         {
             GetDb().Updateable<DosingModel>(new Dictionary<string, object> { { "StirStatus", 0 } }).ExecuteCommand();
         }
+
+        /// <summary>Whether another row (not excludeId) already has number no.</summary>
+        public static bool ExistNo(int no, int excludeId)
+        {
+            return GetDb().Queryable<DosingModel>().Where(t => t.No == no && t.Id != excludeId).Any();
+        }
+
+        public static int ToAdd(DosingModel model)
+        {
+            return GetDb().Insertable(model).ExecuteReturnIdentity();
+        }
+
+        public static void ToEdit(DosingModel model)
+        {
+            GetDb().Updateable(model).ExecuteCommand();
+        }
+
+        public static void ToDelete(int id)
+        {
+            GetDb().Deleteable<DosingModel>().In(id).ExecuteCommand();
+        }
     }
 }

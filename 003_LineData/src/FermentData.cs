@@ -35,5 +35,26 @@ namespace LineData
         {
             GetDb().Updateable<FermentModel>(new Dictionary<string, object> { { "StirStatus", 0 } }).ExecuteCommand();
         }
+
+        /// <summary>Whether another row (not excludeId) already has number no.</summary>
+        public static bool ExistNo(int no, int excludeId)
+        {
+            return GetDb().Queryable<FermentModel>().Where(t => t.No == no && t.Id != excludeId).Any();
+        }
+
+        public static int ToAdd(FermentModel model)
+        {
+            return GetDb().Insertable(model).ExecuteReturnIdentity();
+        }
+
+        public static void ToEdit(FermentModel model)
+        {
+            GetDb().Updateable(model).ExecuteCommand();
+        }
+
+        public static void ToDelete(int id)
+        {
+            GetDb().Deleteable<FermentModel>().In(id).ExecuteCommand();
+        }
     }
 }

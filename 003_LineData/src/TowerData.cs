@@ -59,5 +59,48 @@ namespace LineData
         {
             GetDb().Updateable<TowerModel>(new Dictionary<string, object> { { "AutoHammer", value } }).Where(t => t.Id == id).ExecuteCommand();
         }
+
+        /// <summary>Whether another row (not excludeId) already has number no.</summary>
+        public static bool ExistNo(int no, int excludeId)
+        {
+            return GetDb().Queryable<TowerModel>().Where(t => t.No == no && t.Id != excludeId).Any();
+        }
+
+        public static int ToAdd(TowerModel model)
+        {
+            return GetDb().Insertable(model).ExecuteReturnIdentity();
+        }
+
+        public static void ToEdit(TowerModel model)
+        {
+            GetDb().Updateable(model).ExecuteCommand();
+        }
+
+        public static void ToDelete(int id)
+        {
+            GetDb().Deleteable<TowerModel>().In(id).ExecuteCommand();
+            GetDb().Deleteable<TowerTankRelation>().Where(t => t.TowerId == id).ExecuteCommand();
+        }
+
+        public static List<TowerTankRelation> GetRelations()
+        {
+            return GetDb().Queryable<TowerTankRelation>().ToList();
+        }
+
+        /// <summary>Links or unlinks a tower and a tank; a tank has one checked tower, so checking this one unchecks its others.</summary>
+        public static void SaveRelation(int towerId, int tankId, bool linked, bool isChecked)
+        {
+            var db = GetDb();
+            db.Deleteable<TowerTankRelation>().Where(t => t.TowerId == towerId && t.TankId == tankId).ExecuteCommand();
+            if (!linked)
+            {
+                return;
+            }
+            if (isChecked)
+            {
+                db.Updateable<TowerTankRelation>(new Dictionary<string, object> { { "IsChecked", 0 } }).Where(t => t.TankId == tankId).ExecuteCommand();
+            }
+            db.Insertable(new TowerTankRelation { TowerId = towerId, TankId = tankId, IsChecked = isChecked ? 1 : 0 }).ExecuteCommand();
+        }
     }
 }
