@@ -176,7 +176,7 @@ namespace LineMaster.V3
         /// The operation groups the tank can run: the ferment, dosing, ascent and pickling groups
         /// only when the tank has that tank configured (the checks of LogicApi.ManualStart).
         /// </summary>
-        public static List<KeyValuePair<string, string>> GetGroups(TankModel tank)
+        private static List<KeyValuePair<string, string>> GetGroups(TankModel tank)
         {
             var ferment = new[] { OptGroup.Ferment, OptGroup.FermentIn, OptGroup.FermentAscent, OptGroup.FermentWater, OptGroup.FermentOff, OptGroup.FermentDrege };
             var dosing = new[] { OptGroup.Dosing, OptGroup.DosingWater, OptGroup.DosingHot, OptGroup.DosingOff };

@@ -69,7 +69,7 @@ namespace LineMaster.V3
         /// DeviceManager.IsFault sums up), then per tank group its fault suspension and its
         /// branch and ascent alarms (MealManager.HasFault), and a missing registration.
         /// </summary>
-        public static List<string> GetFaults()
+        private static List<string> GetFaults()
         {
             var list = new List<string>();
             var coms = ComData.GetList().ToDictionary(t => t.Id, t => t.No);
