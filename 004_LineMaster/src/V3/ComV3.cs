@@ -61,7 +61,7 @@ namespace LineMaster.V3
             this.Size = new Size(1200, 900);
             this.Font = mFont;
 
-            var head = new Panel { Dock = DockStyle.Top, Height = 56, BackColor = Color.Transparent };
+            var head = new Panel { Dock = DockStyle.Top, Size = new Size(1200, 56), BackColor = Color.Transparent };
             vAdd = newIconButton(Properties.Resources.add2, 16);
             vAdd.Click += vAdd_Click;
             vDelete = newIconButton(Properties.Resources.system__deleteb, 131);

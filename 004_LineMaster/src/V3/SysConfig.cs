@@ -49,7 +49,7 @@ namespace LineMaster.V3
             this.Size = new Size(1200, 900);
             this.Font = mFont;
 
-            var head = new Panel { Dock = DockStyle.Top, Height = 56, BackColor = Color.Transparent };
+            var head = new Panel { Dock = DockStyle.Top, Size = new Size(1200, 56), BackColor = Color.Transparent };
             var tip = new Label { AutoSize = true, Location = new Point(976, 19), ForeColor = Color.CornflowerBlue, Font = new Font("微软雅黑", 12F), Text = "保存后生效", Anchor = AnchorStyles.Top | AnchorStyles.Right };
             vSave = new Button { Location = new Point(1072, 8), Size = new Size(120, 40), BackColor = Color.DodgerBlue, ForeColor = Color.White, FlatStyle = FlatStyle.Flat, Text = "保存", Anchor = AnchorStyles.Top | AnchorStyles.Right };
             vSave.FlatAppearance.BorderSize = 0;
