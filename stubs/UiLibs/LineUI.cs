@@ -17,6 +17,7 @@ namespace LineUI
 
         public OptGroupItem()
         {
+            AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             vButton.AutoSize = true;
             vButton.MinimumSize = new Size(56, 32);

@@ -10,6 +10,7 @@ namespace LineMaster.Controls
 
         public LCheckBox()
         {
+            AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             vCheck.AutoSize = true;
             vCheck.Font = new Font("微软雅黑", 14F);
