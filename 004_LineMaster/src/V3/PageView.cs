@@ -55,7 +55,8 @@ namespace LineMaster.V3
 			mShow = show;
 			mSave = save;
 			mDelete = delete;
-			Panel vHead = new Panel { Dock = DockStyle.Top, Height = 56, BackColor = Color.Transparent };
+			// Made at the parent's width, so that the right-anchored buttons keep their place when docked.
+			Panel vHead = new Panel { Width = parent.Width, Height = 56, Dock = DockStyle.Top, BackColor = Color.Transparent };
 			vHead.Controls.Add(iconButton(LineMaster.Properties.Resources.add2, 16, delegate { add(); }));
 			vDelete = iconButton(LineMaster.Properties.Resources.system__deleteb, 131, vDelete_Click);
 			vHead.Controls.Add(vDelete);
