@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using LineCore;
+using LineData;
+using LineData.Models;
+using LineMaster.V3;
+using Xunit;
+
+namespace LineMaster.Tests
+{
+    /// <summary>
+    /// The WinForms dialogs the run-page cards open (field, ascent, ferment), under Xvfb on a temp
+    /// database with one tank group (meals off) and one branch of two fields.
+    /// </summary>
+    [Collection("Static")]
+    public class UiRunCardsTests : IDisposable
+    {
+        private readonly string mFile = Path.Combine(Path.GetTempPath(), "uicards_" + Guid.NewGuid().ToString("N") + ".db");
+
+        public UiRunCardsTests()
+        {
+            DataManager.Filename = mFile;
+            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
+            DataManager.InitDatabase();
+            var db = DataManager.GetDb();
+            int group = db.Insertable(new TankGroupModel { No = 1, IsMeal = false }).ExecuteReturnIdentity();
+            int branchGroup = db.Insertable(new BranchGroupModel { No = 1, TankGroupId = group, TankGroupNo = 1 }).ExecuteReturnIdentity();
+            BranchData.AddOne(new BranchModel { No = 3, GroupId = branchGroup, FieldList = new List<LineData.FieldInfo> {
+                new LineData.FieldInfo { No = 1, Num = 5, Birthday = BranchData.GetBirthday(20), LittleNum = 2 }, new LineData.FieldInfo { No = 2, Num = 4 } } });
+            MealManager.Init();
+        }
+
+        public void Dispose()
+        {
+            MealManager.Stop();
+            File.Delete(mFile);
+        }
+
+        private static T get<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        private static void call(object form, string name) =>
+            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        [Fact]
+        public void Field_SavesHeadCountAndClearsBirthdayWhenEmptied()
+        {
+            var branch = BranchData.GetList(null)[0];
+            using (var form = new Field())
+            {
+                form.SetData(branch, 0);
+                get<System.Windows.Forms.Control>(form, "vNum").Text = "0";
+                call(form, "vSave_Click");
+            }
+            var field = BranchData.GetList(null)[0].FieldList[0];
+            Assert.Equal(0, field.Num);
+            Assert.Equal(0, field.Birthday);
+            Assert.Equal(4, BranchData.GetList(null)[0].FieldList[1].Num);
+        }
+
+        [Fact]
+        public void AscentAndFermentFunc_SaveTheTransportStir()
+        {
+            var db = DataManager.GetDb();
+            int ascentId = db.Insertable(new AscentModel { No = 2, StirNum = 5, HighLow = 1 }).ExecuteReturnIdentity();
+            int fermentId = db.Insertable(new FermentModel { No = 4 }).ExecuteReturnIdentity();
+            using (var form = new AscentFunc())
+            {
+                form.SetData(AscentData.GetList()[0], false);
+                get<Controls.CheckButton>(form, "vTransportStir").IsChecked = true;
+                call(form, "vTransportStir_Changed");
+            }
+            using (var form = new FermentFunc())
+            {
+                form.SetData(FermentData.GetOne(fermentId));
+                get<Controls.CheckButton>(form, "vTransportStir").IsChecked = true;
+                call(form, "vTransportStir_Changed");
+            }
+            Assert.Equal(1, AscentData.GetList().Find(t => t.Id == ascentId).TransportStir);
+            Assert.Equal(1, FermentData.GetOne(fermentId).TransportStir);
+        }
+    }
+}
