@@ -139,8 +139,8 @@ namespace LineMaster.Controls2
         {
             try
             {
-                // Flips the stored status: 1 becomes 0, anything else becomes 1.
-                int status = mData.StirStatus == 1 ? 0 : 1;
+                // The box shows the live valve, so the click asks for the state it now shows.
+                int status = vStir.IsChecked == true ? 1 : 0;
                 LineData.AscentData.ChangeStatus(mData.Id, status);
                 LineCore.MonitorManager.KeepAscent();
                 LineData.LogData.Add("USER", 0, (status == 1 ? "打开搅拌" : "关闭搅拌") + string.Format("[回水罐{0}]", mData.No));
