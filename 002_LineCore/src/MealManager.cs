@@ -137,17 +137,8 @@ namespace LineCore
                     {
                         context.UpdateMeal();
                     }
-
-                    // The handler is attached only at startup, so contexts rebuilt later by
-                    // UpdateGroup write no meal log.
-                    context.Log += (string log) =>
-                    {
-                        if (IsOut)
-                        {
-                            Helpers.MealLog(log);
-                        }
-                    };
                 }
+                BindLog(context);
             }
 
             // RESTART_MAIN is a one-shot flag; it is reset here after every rebuild so the next
@@ -155,6 +146,21 @@ namespace LineCore
             LineData.ConfigData.UpdateValue("RESTART_MAIN", false.ToString());
 
             mIsInit = false;
+        }
+
+        /// <summary>
+        /// Writes the context's meal log to the log file while IsOut; every context gets it, also
+        /// those rebuilt by UpdateGroup or swapped in by a renew.
+        /// </summary>
+        internal static void BindLog(LineMeal.MealContext context)
+        {
+            context.Log += (string log) =>
+            {
+                if (IsOut)
+                {
+                    Helpers.MealLog(log);
+                }
+            };
         }
 
         /// <summary>

@@ -246,6 +246,7 @@ namespace LineCore
                     // the proxies must be rebound to it before it is saved.
                     MealManager.Contexts[mContext.TankGroupId] = newContext;
                     mContext = newContext;
+                    MealManager.BindLog(mContext);
                     bindProxy();
                     mContext.Save();
                     mToRenew = false;
