@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Threading;
 using LineAuto;
 using LineAuto.Strategy;
@@ -16,16 +15,12 @@ namespace LineMaster.Tests
     /// weight the test sets, on a suspended tank group without meals.
     /// </summary>
     [Collection("Static")]
-    public class AutoApiTests : IDisposable
+    public class AutoApiTests : TempDbTest
     {
-        private string mFile = Path.Combine(Path.GetTempPath(), "autoapi" + Guid.NewGuid().ToString("N") + ".db");
         private TankModel mTank;
 
-        public AutoApiTests()
+        public AutoApiTests() : base("autoapi")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
             int group = DataManager.GetDb().Insertable(new TankGroupModel { No = 1, IsMeal = false }).ExecuteReturnIdentity();
             mTank = new TankModel { Id = 1, No = 1, GroupId = group, ScaleId = 1, MaxWeight = 200, Ferment = new FermentModel { IsIn = 1, MinMake = 100 } };
             MealManager.Init();
@@ -35,12 +30,12 @@ namespace LineMaster.Tests
             AutoManager.Start();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             AutoManager.Stop();
             AutoManager.Context.Jobs.Clear();
             DeviceManager.Scales.Remove(1);
-            File.Delete(mFile);
+            base.Dispose();
         }
 
         private static void wait(Func<bool> done)

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using LineAuto;
 using LineAuto.Contract;
 using LineAuto.Strategy;
@@ -14,7 +12,7 @@ namespace LineMaster.Tests
     /// The auto jobs through AutoContext, with the scale and op groups as test doubles.
     /// </summary>
     [Collection("Static")]
-    public class AutoTests : IDisposable
+    public class AutoTests : TempDbTest
     {
         private class Rig : IAutoDevice, IAutoOpt
         {
@@ -35,24 +33,15 @@ namespace LineMaster.Tests
             }
         }
 
-        private string mFile = Path.Combine(Path.GetTempPath(), "auto" + Guid.NewGuid().ToString("N") + ".db");
         private Rig mRig = new Rig();
         private AutoContext mContext = new AutoContext();
         private TankModel mTank = new TankModel { Id = 1, No = 1, GroupId = 1, ScaleId = 1, MaxWeight = 500 };
 
-        public AutoTests()
+        public AutoTests() : base("auto")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
             mRig.Context = mContext;
             mContext.DeviceProxy = mRig;
             mContext.OptProxy = mRig;
-        }
-
-        public void Dispose()
-        {
-            File.Delete(mFile);
         }
 
         /// <summary>Runs the job until the log has grown by n entries (or the job has gone).</summary>

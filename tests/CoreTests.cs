@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -15,6 +13,7 @@ using LineData.Models;
 using LineZenvovan;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static LineMaster.Tests.Support;
 
 namespace LineMaster.Tests
 {
@@ -23,42 +22,11 @@ namespace LineMaster.Tests
     /// platform stand-ins, all in-process on 127.0.0.1.
     /// </summary>
     [Collection("Static")]
-    public class CoreTests : IDisposable
+    public class CoreTests : TempDbTest
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "linecore_" + Guid.NewGuid().ToString("N") + ".db");
-
-        public CoreTests()
+        public CoreTests() : base("linecore_")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
             ConfigData.UpdateValue("NET_USERNAME", "farm1");
-        }
-
-        public void Dispose()
-        {
-            File.Delete(mFile);
-        }
-
-        private static int freePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        private static bool waitFor(Func<bool> cond, int ms = 15000)
-        {
-            for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(100))
-            {
-                if (cond())
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         private static Thread thread(Type type, object obj = null)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using LineData;
 using LineData.Models;
@@ -12,20 +11,10 @@ namespace LineMaster.Tests
 {
     /// <summary>The data layer on a new temp database file per test.</summary>
     [Collection("Static")]
-    public class DataTests : IDisposable
+    public class DataTests : TempDbTest
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "linedata_" + Guid.NewGuid().ToString("N") + ".db");
-
-        public DataTests()
+        public DataTests() : base("linedata_")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
-        }
-
-        public void Dispose()
-        {
-            File.Delete(mFile);
         }
 
         private static int count(Type model)

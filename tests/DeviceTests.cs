@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Threading;
 using System.Threading.Tasks;
 using DeviceSimulator;
 using LineDevice;
@@ -36,13 +35,7 @@ namespace LineMaster.Tests
             return device;
         }
 
-        static bool WaitFor(Func<bool> cond, int ms = 5000)
-        {
-            for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(50))
-                if (cond())
-                    return true;
-            return false;
-        }
+        static bool WaitFor(Func<bool> cond, int ms = 5000) => Support.waitFor(cond, ms, 50);
 
         [Fact(Timeout = 20000)]
         public Task MainValveAndLevelSensors() => Task.Run(() =>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using LineCore;
 using LineData;
@@ -18,20 +17,16 @@ namespace LineMaster.Tests
     /// MealTask is not run: the licence check keeps it suspended (CoreTests).
     /// </summary>
     [Collection("Static")]
-    public class MealTests : IDisposable
+    public class MealTests : TempDbTest
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "linemeal_" + Guid.NewGuid().ToString("N") + ".db");
         private readonly int mGroupId;
         private readonly int mTankId;
         private readonly int mMealId;
         private readonly double mHead;
         private readonly List<string> mLog = new List<string>();
 
-        public MealTests()
+        public MealTests() : base("linemeal_")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
             // 1 kg of mix per 100 units of pipe.
             ConfigData.UpdateValue("UNIT_WATER_WEIGHT", 1);
             ConfigData.UpdateValue("MODE_DEBUG", true);
@@ -62,12 +57,12 @@ namespace LineMaster.Tests
             MealManager.Init();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             MealManager.Stop();
             DeviceManager.Scales.Remove(1);
             DeviceManager.Boards.Remove(1);
-            File.Delete(mFile);
+            base.Dispose();
         }
 
         private double weight()

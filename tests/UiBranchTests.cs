@@ -1,71 +1,26 @@
-using System;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using LineData;
 using LineData.Models;
 using LineMaster.Controls;
 using LineMaster.V3;
 using Xunit;
+using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
 {
     /// <summary>The branch settings pages (分路, 分路替换, 分路切换) on a temp database.</summary>
     [Collection("Static")]
-    public class UiBranchTests : IDisposable
+    public class UiBranchTests : FormTest
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "uibranch_" + Guid.NewGuid().ToString("N") + ".db");
-        private readonly Form mForm = new Form();
         private readonly int mGroup;
         private readonly int mBoard;
 
-        public UiBranchTests()
+        public UiBranchTests() : base("uibranch_")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
             var db = DataManager.GetDb();
             mGroup = db.Insertable(new BranchGroupModel { No = 1 }).ExecuteReturnIdentity();
             mBoard = db.Insertable(new ComModel { No = 1, ComType = 1 }).ExecuteReturnIdentity();
-        }
-
-        public void Dispose()
-        {
-            mForm.Dispose();
-            File.Delete(mFile);
-        }
-
-        private T show<T>(T page) where T : Control
-        {
-            mForm.Controls.Add(page);
-            mForm.Show();
-            Application.DoEvents();
-            return page;
-        }
-
-        private static T find<T>(Control page, string name) where T : Control => (T)page.Controls.Find(name, true)[0];
-
-        private static void click(Control c) =>
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
-
-        /// <summary>Clicks c and answers the keypad it opens with v.</summary>
-        private static void keypad(Control c, double v)
-        {
-            using (var t = new Timer { Interval = 50 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    var key = Application.OpenForms.OfType<Key>().FirstOrDefault();
-                    if (key == null) return;
-                    t.Stop();
-                    key.SetNum(v);
-                    typeof(Key).GetMethod("vOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key, new object[] { null, EventArgs.Empty });
-                    if (key.Visible) key.Close();
-                };
-                t.Start();
-                click(c);
-            }
         }
 
         /// <summary>A new branch (empty table) with a group, a board and 3 outlets.</summary>

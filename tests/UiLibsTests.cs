@@ -1,31 +1,23 @@
-using System;
-using System.IO;
-using System.Reflection;
-using System.Windows.Forms;
 using LineCore;
 using LineData;
 using LineMaster.Controls;
 using Xunit;
+using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
 {
     /// <summary>The platform card's upload switch (a CheckButton read from its form's resources).</summary>
     [Collection("Static")]
-    public class UiLibsTests : IDisposable
+    public class UiLibsTests : TempDbTest
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "uilibs_" + Guid.NewGuid().ToString("N") + ".db");
-
-        public UiLibsTests()
+        public UiLibsTests() : base("uilibs_")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             CoreManager.IsZenvovan = false;
-            File.Delete(mFile);
+            base.Dispose();
         }
 
         [Fact]
@@ -33,9 +25,9 @@ namespace LineMaster.Tests
         {
             using (var card = new ZenvovanCard())
             {
-                var up = (CheckButton)typeof(ZenvovanCard).GetField("vZenvovanUp", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(card);
+                var up = field<CheckButton>(card, "vZenvovanUp");
                 card.InitView();
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(up, new object[] { EventArgs.Empty });
+                click(up);
                 Assert.True(up.IsChecked);
                 Assert.Equal("True", ConfigData.GetOne("ZENVOVAN_UP"));
                 Assert.True(CoreManager.IsZenvovan);

@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,20 +12,10 @@ namespace LineMaster.Tests
 {
     /// <summary>The 操作 settings page (OptV3 hosting the Opt form) on a temp database.</summary>
     [Collection("Static")]
-    public class UiOptTests : IDisposable
+    public class UiOptTests : TempDbTest
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "uiopt_" + Guid.NewGuid().ToString("N") + ".db");
-
-        public UiOptTests()
+        public UiOptTests() : base("uiopt_")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
-        }
-
-        public void Dispose()
-        {
-            File.Delete(mFile);
         }
 
         [Fact]

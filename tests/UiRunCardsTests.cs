@@ -1,12 +1,10 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Reflection;
 using LineCore;
 using LineData;
 using LineData.Models;
 using LineMaster.V3;
 using Xunit;
+using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
 {
@@ -15,15 +13,10 @@ namespace LineMaster.Tests
     /// database with one tank group (meals off) and one branch of two fields.
     /// </summary>
     [Collection("Static")]
-    public class UiRunCardsTests : IDisposable
+    public class UiRunCardsTests : TempDbTest
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "uicards_" + Guid.NewGuid().ToString("N") + ".db");
-
-        public UiRunCardsTests()
+        public UiRunCardsTests() : base("uicards_")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
             var db = DataManager.GetDb();
             int group = db.Insertable(new TankGroupModel { No = 1, IsMeal = false }).ExecuteReturnIdentity();
             int branchGroup = db.Insertable(new BranchGroupModel { No = 1, TankGroupId = group, TankGroupNo = 1 }).ExecuteReturnIdentity();
@@ -32,17 +25,11 @@ namespace LineMaster.Tests
             MealManager.Init();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             MealManager.Stop();
-            File.Delete(mFile);
+            base.Dispose();
         }
-
-        private static T get<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        private static void call(object form, string name) =>
-            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 
         [Fact]
         public void Field_SavesHeadCountAndClearsBirthdayWhenEmptied()
@@ -51,7 +38,7 @@ namespace LineMaster.Tests
             using (var form = new Field())
             {
                 form.SetData(branch, 0);
-                get<System.Windows.Forms.Control>(form, "vNum").Text = "0";
+                field<System.Windows.Forms.Control>(form, "vNum").Text = "0";
                 call(form, "vSave_Click");
             }
             var field = BranchData.GetList(null)[0].FieldList[0];
@@ -69,13 +56,13 @@ namespace LineMaster.Tests
             using (var form = new AscentFunc())
             {
                 form.SetData(AscentData.GetList()[0], false);
-                get<Controls.CheckButton>(form, "vTransportStir").IsChecked = true;
+                field<Controls.CheckButton>(form, "vTransportStir").IsChecked = true;
                 call(form, "vTransportStir_Changed");
             }
             using (var form = new FermentFunc())
             {
                 form.SetData(FermentData.GetOne(fermentId));
-                get<Controls.CheckButton>(form, "vTransportStir").IsChecked = true;
+                field<Controls.CheckButton>(form, "vTransportStir").IsChecked = true;
                 call(form, "vTransportStir_Changed");
             }
             Assert.Equal(1, AscentData.GetList().Find(t => t.Id == ascentId).TransportStir);

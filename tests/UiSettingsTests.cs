@@ -1,9 +1,4 @@
-using System;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using CloudService;
 using LineCore;
@@ -12,64 +7,22 @@ using LineData.Models;
 using LineMaster.Controls;
 using LineMaster.V3;
 using Xunit;
+using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
 {
     /// <summary>The settings pages 参数, 通讯 and 系统, and a log dialog, on a temp database.</summary>
     [Collection("Static")]
-    public class UiSettingsTests : IDisposable
+    public class UiSettingsTests : FormTest
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "uisettings_" + Guid.NewGuid().ToString("N") + ".db");
-        private readonly Form mForm = new Form();
-
-        public UiSettingsTests()
+        public UiSettingsTests() : base("uisettings_")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             ViewManager.IsWorkMode = false;
-            mForm.Dispose();
-            File.Delete(mFile);
-        }
-
-        private T show<T>(T page) where T : Control
-        {
-            mForm.Controls.Add(page);
-            mForm.Show();
-            Application.DoEvents();
-            return page;
-        }
-
-        private static T field<T>(object page, string name) =>
-            (T)page.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-
-        private static void call(object page, string handler) =>
-            page.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
-
-        private static void click(Control c) =>
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
-
-        /// <summary>Clicks c and answers the keypad it opens with v.</summary>
-        private static void keypad(Control c, double v)
-        {
-            using (var t = new Timer { Interval = 50 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    var key = Application.OpenForms.OfType<Key>().FirstOrDefault();
-                    if (key == null) return;
-                    t.Stop();
-                    key.SetNum(v);
-                    typeof(Key).GetMethod("vOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(key, new object[] { null, EventArgs.Empty });
-                    if (key.Visible) key.Close();
-                };
-                t.Start();
-                click(c);
-            }
+            base.Dispose();
         }
 
         [Fact]
@@ -165,11 +118,7 @@ namespace LineMaster.Tests
         [Fact]
         public void MealUp_ShowsTheServiceAnswer()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var cloud = new CloudServer(port);
+            var cloud = new CloudServer(Support.freePort());
             cloud.Start();
             try
             {

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,22 +7,18 @@ using LineData.Models;
 using LineMaster.Controls;
 using LineMaster.V3;
 using Xunit;
+using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
 {
     /// <summary>The tank settings pages (分组, 搅拌罐, 回水罐, 发酵罐, 加药罐, 料塔) on a temp database.</summary>
     [Collection("Static")]
-    public class UiTankSettingsTests : IDisposable
+    public class UiTankSettingsTests : FormTest
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "uitanks_" + Guid.NewGuid().ToString("N") + ".db");
-        private readonly Form mForm = new Form();
         private readonly int mGroup, mAscent, mFerment, mTower1, mTower2;
 
-        public UiTankSettingsTests()
+        public UiTankSettingsTests() : base("uitanks_")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
             var db = DataManager.GetDb();
             mGroup = db.Insertable(new TankGroupModel { No = 1 }).ExecuteReturnIdentity();
             db.Insertable(new ComModel { No = 1, ComType = 0 }).ExecuteCommand();
@@ -33,22 +28,12 @@ namespace LineMaster.Tests
             mTower2 = db.Insertable(new TowerModel { No = 2 }).ExecuteReturnIdentity();
         }
 
-        public void Dispose()
-        {
-            mForm.Dispose();
-            File.Delete(mFile);
-        }
-
-        private T show<T>(T page) where T : Control
+        /// <summary>Shows page alone on the form.</summary>
+        protected override T show<T>(T page)
         {
             mForm.Controls.Clear();
-            mForm.Controls.Add(page);
-            mForm.Show();
-            Application.DoEvents();
-            return page;
+            return base.show(page);
         }
-
-        private static T field<T>(object page, string name) => (T)page.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
 
         private static System.Collections.Generic.IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,18 +17,14 @@ namespace LineMaster.Tests
     /// not run.
     /// </summary>
     [Collection("Static")]
-    public class UiTankTests : IDisposable
+    public class UiTankTests : TempDbTest
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "uitank_" + Guid.NewGuid().ToString("N") + ".db");
         private readonly int mGroupId;
         private readonly TankModel mTank;
         private readonly int mBranchId;
 
-        public UiTankTests()
+        public UiTankTests() : base("uitank_")
         {
-            DataManager.Filename = mFile;
-            DataManager.ConnectString = "Data Source = " + mFile + "; Version=3;";
-            DataManager.InitDatabase();
             var db = DataManager.GetDb();
             mGroupId = db.Insertable(new TankGroupModel { No = 1, IsMeal = false }).ExecuteReturnIdentity();
             db.Insertable(new TankModel { No = 7, GroupId = mGroupId, GroupNo = 1, MainId = 1, MaxWeight = 1000 }).ExecuteReturnIdentity();
@@ -42,13 +37,13 @@ namespace LineMaster.Tests
             MealManager.Contexts[mGroupId].UpdateMeal();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             MealManager.Stop();
             DeviceManager.Mains.Remove(1);
             ManualManager.Jobs.Remove(7);
             AutoManager.Context.Jobs.Remove(7);
-            File.Delete(mFile);
+            base.Dispose();
         }
 
         private static T find<T>(Control parent, Func<T, bool> cond) where T : Control
