@@ -136,6 +136,32 @@ namespace LineMaster.Tests
         }
 
         [Fact]
+        public void BuildAdvance_GivesFermentAndDosingOnlyToTheTankThatHasThem()
+        {
+            // The second tank holds one branch at most, so each branch is a plan of its own tank.
+            int second = TankData.ToAdd(new TankModel { No = 2, GroupId = mGroupId, GroupNo = 1, ScaleId = 1, MaxWeight = 60 * mHead / 1000 });
+            FermentData.ToAdd(new FermentModel { No = 1, TankId = second });
+            DosingData.ToAdd(new DosingModel { No = 1, TankId = mTankId });
+            var meal = MealData.GetList(mGroupId)[0];
+            meal.Ferment = 1;
+            meal.PerFermentWeight = 1;
+            meal.Dosing = 1;
+            meal.DosingWeight = 1;
+            MealData.SaveOne(meal);
+            var context = new MealContext { CurrentMeal = MealData.GetList(mGroupId)[0], TankGroupId = mGroupId };
+            context.BuildAdvance();
+
+            var first = Assert.Single(context.Jobs[mTankId].Plans);
+            var other = Assert.Single(context.Jobs[second].Plans);
+            Assert.Equal(0, first.FermentWeight);
+            Assert.True(context.BranchAdvanceList[0].DosingWeight > 0);
+            Assert.Equal(context.BranchAdvanceList[0].DosingWeight, first.DosingWeight);
+            Assert.True(context.BranchAdvanceList[1].FermentWeight > 0);
+            Assert.Equal(context.BranchAdvanceList[1].FermentWeight, other.FermentWeight);
+            Assert.Equal(0, other.DosingWeight);
+        }
+
+        [Fact]
         public void Run_MovesTankThroughItsPhases_FillsBothBranchesToPlan()
         {
             var meal = MealData.GetList(mGroupId)[0];

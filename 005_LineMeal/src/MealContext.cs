@@ -415,6 +415,7 @@ namespace LineMeal
         {
             var meal = CurrentMeal;
             FeedingPlan plan = null;
+            TankModel tank = null;
             int turn = 0;
             for (int i = 0; i < BranchAdvanceList.Count && JobList.Count > 0; i++)
             {
@@ -429,7 +430,7 @@ namespace LineMeal
                 }
                 if (plan == null || plan.TotalWeight + advance.TotalWeight > capacity)
                 {
-                    var tank = TankList[turn % TankList.Count];
+                    tank = TankList[turn % TankList.Count];
                     plan = new FeedingPlan
                     {
                         Water = advance.HotWeight > 0 ? WaterStyle.Hot : tank.Ascent != null ? WaterStyle.Circulate : WaterStyle.Cold,
@@ -442,8 +443,8 @@ namespace LineMeal
                 plan.FeedWeight += advance.FeedWeight;
                 plan.WaterWeight += advance.WaterWeight;
                 plan.HotWeight += advance.HotWeight;
-                plan.FermentWeight += advance.FermentWeight;
-                plan.DosingWeight += advance.DosingWeight;
+                plan.FermentWeight += tank.Ferment != null ? advance.FermentWeight : 0;
+                plan.DosingWeight += tank.Dosing != null ? advance.DosingWeight : 0;
             }
             foreach (var p in JobList.SelectMany(t => t.Plans))
             {
@@ -511,7 +512,7 @@ namespace LineMeal
                 Percent = meal.Percent,
                 Scale = meal.Scale,
                 StartTime = meal.StartTime,
-                DateFlag = MealTime.ToString("yyyy-MM-dd"),
+                DateFlag = MealTime.ToString("yyyyMMdd"),
                 FeedWeight = (int)FeedWeight,
                 TotalWeight = (int)TotalWeight
             };
