@@ -95,5 +95,18 @@ namespace LineMaster.Tests
             Assert.Equal("", LogicApi.AutoStop(1));
             wait(() => !AutoManager.Context.IsWork(1));
         }
+
+        [Fact]
+        public void TankWithoutScaleDevice_TaskWaitsAfterEachError()
+        {
+            mTank.ScaleId = 5;
+            int before = LogData.GetCount("RUN");
+            Assert.Equal("", LogicApi.AutoTest(mTank, 50, 0, 0));
+            wait(() => LogData.GetCount("RUN") > before);
+            Thread.Sleep(2000);
+            // One error row a second, not one per spin of the loop.
+            Assert.InRange(LogData.GetCount("RUN") - before, 1, 5);
+            Assert.Contains("'5'", LogData.GetPage("RUN", 1, 1)[0].Text);
+        }
     }
 }

@@ -160,5 +160,25 @@ namespace LineMaster.Tests
                 MealManager.Stop();
             }
         }
+
+        [Fact]
+        public void HouseReport_PenRenumberedAfterFeeding_IsSkipped()
+        {
+            var branch = new BranchModel { No = 1, GroupId = 1 };
+            branch.FieldList.Add(new LineData.FieldInfo { No = 1, Num = 10 });
+            BranchData.AddOne(branch);
+            // Today the branch's pens 1 and 2 were fed; pen 2 has since been renumbered away.
+            var fed = new BranchHistory { No = 1 };
+            fed.FieldList.Add(new FieldHistory { No = 1, FeedWeight = 1000, TotalWeight = 5000 });
+            fed.FieldList.Add(new FieldHistory { No = 2, FeedWeight = 2000, TotalWeight = 6000 });
+            MealHistoryData.AddOne(new MealHistoryModel { FeedWeight = 3000, TotalWeight = 11000, BranchList = new List<BranchHistory> { fed } });
+
+            CoreManager.InitZenvovan();
+            var house = ZenvovanManager.GetHouse();
+            Assert.Equal(new[] { "1-1" }, house.fieldNumList);
+            Assert.Equal(new[] { "1000" }, house.fieldDayFeedList);
+            Assert.Equal(new[] { "4000" }, house.fieldDayWaterList);
+            Assert.Equal(3, house.dayFeed);
+        }
     }
 }

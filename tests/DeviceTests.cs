@@ -155,5 +155,17 @@ namespace LineMaster.Tests
             Assert.False(main.CanWork);
             Assert.True(main.ConnectError > before);
         });
+
+        [Fact(Timeout = 20000)]
+        public Task VltGivesSpeedSamples() => Task.Run(() =>
+        {
+            Inverter vlt = Net(new Vlt(), mSim.Vlt);
+            var samples = new List<string>();
+            vlt.No = 4;
+            vlt.Gather += (no, speed) => samples.Add($"{no}:{speed}");
+            Assert.True(vlt.SpeedRun(30));
+            Assert.True(vlt.InertiaBrake());
+            Assert.Equal(new[] { "4:30", "4:0" }, samples);
+        });
     }
 }

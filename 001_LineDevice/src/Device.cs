@@ -1061,6 +1061,7 @@ CmdType cmd, byte param, ushort value, CmdType cmd1, byte param1, ushort value1,
                         // attempt failed.
                         if (res)
                         {
+                            MakeGather(speed);
                             if (count > 1)
                             {
                                 this.TimeoutRepaire++;
@@ -1137,6 +1138,7 @@ CmdType cmd, byte param, ushort value, CmdType cmd1, byte param1, ushort value1,
 
                         if (res)
                         {
+                            MakeGather(0);
                             this.ISpeed = 0;
                         }
                     }

@@ -50,11 +50,12 @@ namespace LineCore
             {
                 try
                 {
-                    // A tank without a job spins without sleeping until a job appears or the task
-                    // stops.
+                    // A job's Run pauses itself; a pass without a job, or one that failed, waits a
+                    // second below, as the other core loops do.
                     if (mContext.Jobs.ContainsKey(mTankNo))
                     {
                         mContext.Jobs[mTankNo].Run();
+                        continue;
                     }
 
                 }
@@ -65,6 +66,7 @@ namespace LineCore
                         LogData.Add("RUN", 0, "Auto tank task:" + ex.Message);
                     }
                 }
+                Thread.Sleep(1000);
             }
         }
     }

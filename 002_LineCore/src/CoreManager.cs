@@ -181,11 +181,9 @@ namespace LineCore
                         foreach (var f in b.FieldList)
                         {
                             // Only pens that received something are added; a pen in history but no
-                            // longer configured makes the dictionary lookup throw.
-                            if (f.TotalWeight > 0)
+                            // longer configured (renumbered after it was fed) is skipped.
+                            if (f.TotalWeight > 0 && dic.TryGetValue(string.Format("{0}-{1}", b.No, f.No), out int index))
                             {
-                                string key = string.Format("{0}-{1}", b.No, f.No);
-                                int index = dic[key];
                                 // Totals are kept as strings in the model, so each update parses,
                                 // adds and writes back.
                                 model.fieldDayWaterList[index] = (int.Parse(model.fieldDayWaterList[index]) + (f.TotalWeight - f.FeedWeight)).ToString();

@@ -197,10 +197,9 @@ namespace LineMaster.V3
                 vDeviceNum.Text = mData.DeviceNum.ToString();
                 vMainLen.Text = mData.MainLen.ToString();
 
-                // Setting Text on a drop-down list selects the matching group; with no match
-                // SelectedIndex stays -1 and viewToData stops at GroupId, so vSave reports no
-                // group.
-                vGroup.Text = mData.Group == null ? "" : mData.Group.No.ToString();
+                // The group is selected by index, as the board below; when the branch's group is
+                // gone none is selected, viewToData stores GroupId 0 and vSave reports no group.
+                vGroup.SelectedIndex = mGroup.FindIndex(t => t.Id == mData.GroupId);
 
                 // The check boxes are inverted: checked means 0 and unchecked 1, matching
                 // viewToData.
@@ -286,7 +285,7 @@ namespace LineMaster.V3
                 mData.FieldNum = int.Parse(vFieldNum.Text);
                 mData.DeviceNum = int.Parse(vDeviceNum.Text);
                 mData.MainLen = double.Parse(vMainLen.Text);
-                mData.GroupId = mGroup[vGroup.SelectedIndex].Id;
+                mData.GroupId = vGroup.SelectedIndex > -1 ? mGroup[vGroup.SelectedIndex].Id : 0;
                 // With no board selected (none in the list, or the branch's board is gone)
                 // BoardId becomes 0, which vSave rejects.
                 mData.BoardId = vBordId.SelectedIndex > -1 ? mBorad[vBordId.SelectedIndex].Id : 0;
@@ -648,10 +647,12 @@ namespace LineMaster.V3
                 }
                 else if(e.ColumnIndex == 4)//广播地址
                 {
-                    // Sends the row's address to the live board for the branch's BoardId at once,
-                    // without saving; nothing happens when that board is not loaded.
-                    if (LineCore.DeviceManager.Boards.ContainsKey(mData.BoardId))
-                        LineCore.DeviceManager.Boards[mData.BoardId].SetAddr(mData.DeviceList[vDevice.CurrentRow.Index].Addr);
+                    // Sends the row's address at once, without saving, to the live board of the
+                    // row's ComId, or of the branch's BoardId when the row has none; nothing
+                    // happens when that board is not loaded.
+                    int boardId = mData.DeviceList[vDevice.CurrentRow.Index].ComId > 0 ? mData.DeviceList[vDevice.CurrentRow.Index].ComId : mData.BoardId;
+                    if (LineCore.DeviceManager.Boards.ContainsKey(boardId))
+                        LineCore.DeviceManager.Boards[boardId].SetAddr(mData.DeviceList[vDevice.CurrentRow.Index].Addr);
                 }
                 else if (e.ColumnIndex == 5)
                 {
