@@ -36,6 +36,9 @@ namespace LineData
                 { "BRANCH_SUB", "False" }, { "BRANCH_SWITCH", "False" }, { "BRANCH_SUB_STATUS", "0" }, { "BRANCH_VIEW", "0" }, { "TIP_UNIT", "" },
                 { "VIEW_SCALE", "1" }, { "FEED_STYLE", "0" }, { "MEAL_EXPORT_TYPE", "3" }, { "MAKE_FERMENT_CHARGE", "False" }, { "FORAGE_WEIGHT", "0" },
                 { "SETTING_PWD", "8888" }, { "MEAL_CAN_RUN", "True" },
+                { "WATER_ALARM", "120" }, { "FERMENT_ALARM", "120" }, { "DOSING_ALARM", "120" }, { "CHARGE_ALARM", "120" }, { "PUSH_ALARM", "120" },
+                { "FEED_ALARM", "120" }, { "WATER_OUT_ALARM", "120" }, { "DRAIN_ALARM", "120" }, { "CLEAN_ALARM", "120" }, { "ALARM_WEIGHT", "0.5" },
+                { "ASCENT_SPEED", "30" }, { "SUPPLY_SPEED", "30" },
                 { FEED_CONFIG, JsonConvert.SerializeObject(defaultFeed()) },
             };
         }

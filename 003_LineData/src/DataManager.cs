@@ -10,7 +10,7 @@ namespace LineData
         /// <summary>
         /// Schema version number.
         /// </summary>
-        public const int VERSON_NO = 77;
+        public const int VERSON_NO = 78;
 
 
 

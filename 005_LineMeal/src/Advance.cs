@@ -90,12 +90,26 @@ namespace LineMeal
         public int DrainSpeed { get; set; }
         public int FermentSpeed { get; set; }
         public int DosingSpeed { get; set; }
+        public int AscentSpeed { get; set; }
+        public int SupplySpeed { get; set; }
         public double UnitWaterWeight { get; set; }
         public double AscentWaterOutWeight { get; set; }
         public double LastFeedWeight { get; set; }
         public double LastWaterWeight { get; set; }
         public double ChargeFly { get; set; }
+        public double ClearFly { get; set; }
         public double MaxWeight { get; set; }
         public int FeedStyle { get; set; }
+        /// <summary>Seconds a phase may weigh without moving AlarmWeight before its alarm.</summary>
+        public int WaterAlarm { get; set; }
+        public int FermentAlarm { get; set; }
+        public int DosingAlarm { get; set; }
+        public int ChargeAlarm { get; set; }
+        public int PushAlarm { get; set; }
+        public int FeedAlarm { get; set; }
+        public int WaterOutAlarm { get; set; }
+        public int DrainAlarm { get; set; }
+        public int CleanAlarm { get; set; }
+        public double AlarmWeight { get; set; }
     }
 }

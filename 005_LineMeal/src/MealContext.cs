@@ -292,13 +292,26 @@ namespace LineMeal
             Params.DrainSpeed = (int)num("DRAIN_SPEED");
             Params.FermentSpeed = (int)num("FERMENT_SPEED");
             Params.DosingSpeed = (int)num("DOSING_SPEED");
+            Params.AscentSpeed = (int)num("ASCENT_SPEED");
+            Params.SupplySpeed = (int)num("SUPPLY_SPEED");
             Params.UnitWaterWeight = num("UNIT_WATER_WEIGHT") * 1000;
             Params.AscentWaterOutWeight = num("ASCENT_WATER_OUT_WEIGHT") * 1000;
             Params.LastFeedWeight = num("LAST_FEED_WEIGHT") * 1000;
             Params.LastWaterWeight = num("LAST_WATER_WEIGHT") * 1000;
             Params.ChargeFly = num("CHARGE_FLY") * 1000;
+            Params.ClearFly = num("CLEAR_FLY") * 1000;
             Params.MaxWeight = num("MAX_WEIGHT") * 1000;
             Params.FeedStyle = (int)num("FEED_STYLE");
+            Params.WaterAlarm = (int)num("WATER_ALARM");
+            Params.FermentAlarm = (int)num("FERMENT_ALARM");
+            Params.DosingAlarm = (int)num("DOSING_ALARM");
+            Params.ChargeAlarm = (int)num("CHARGE_ALARM");
+            Params.PushAlarm = (int)num("PUSH_ALARM");
+            Params.FeedAlarm = (int)num("FEED_ALARM");
+            Params.WaterOutAlarm = (int)num("WATER_OUT_ALARM");
+            Params.DrainAlarm = (int)num("DRAIN_ALARM");
+            Params.CleanAlarm = (int)num("CLEAN_ALARM");
+            Params.AlarmWeight = num("ALARM_WEIGHT") * 1000;
         }
 
         /// <summary>

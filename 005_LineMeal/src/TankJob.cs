@@ -35,7 +35,7 @@ namespace LineMeal
         public int PlanIndex { get; set; }
         public TankStatus Status { get; set; }
         public DateTime NextTime { get; set; }
-        /// <summary>Sub-step inside a phase (hot/rest water, tower share, wash fill/out).</summary>
+        /// <summary>Sub-step inside a phase (water: hot, ascent top-up, circulation, rest; ferment stir; tower share; wash).</summary>
         public int Step { get; set; }
         /// <summary>StartWeight (g) has been taken for the current phase.</summary>
         public bool IsMark { get; set; }
@@ -170,15 +170,18 @@ namespace LineMeal
                 mToRecover = false;
                 Context.SendLog(string.Format("罐{0}继续", GetTank().No));
             }
+            // In the ascent-water phase the supply tops up the ascent tank, as WaterState does.
+            bool ascent = Status == TankStatus.Water && GetPlan().Water == WaterStyle.Circulate && GetTank().Ascent != null;
+            string supply = ascent ? LineData.OptGroup.AscentWater.Code : LineData.OptGroup.Water.Code;
             if (mToStartSupply)
             {
                 IsSupply = true;
-                Work(LineData.OptGroup.Water.Code, 0, Context.Params.WaterSpeed);
+                Work(supply, 0, ascent ? Context.Params.SupplySpeed : Context.Params.WaterSpeed);
                 mToStartSupply = false;
             }
             if (mToStopSupply)
             {
-                Work(LineData.OptGroup.Water.Code, 1, 0);
+                Work(supply, 1, 0);
                 IsSupply = false;
                 mToStopSupply = false;
             }

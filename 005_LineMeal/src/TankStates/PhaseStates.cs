@@ -31,25 +31,24 @@ namespace LineMeal.TankStates
     }
 
     /// <summary>
-    /// Adds the plan's water less the ferment: first the hot part, then return water from the
-    /// ascent tank (Circulate; cold water once the ascent runs low) or cold water.
+    /// Adds the plan's water less the ferment: first the hot part (Step 0), then return water from
+    /// the ascent tank (Circulate; cold water once the ascent runs low) or cold water (Step 3).
+    /// Before return water the ascent tank is topped up to TransportSupply kg (Step 1) and
+    /// circulates TransportReflux s (Step 2); return water runs TransportRun s with pauses of
+    /// TransportSuspend s. A 0 leaves its step out.
     /// </summary>
     public class WaterState : TankState
     {
         public WaterState(TankJob job) : base(job) { }
 
-        public bool IsSupply() { return Job.IsSupply; }
+        public bool IsSupply() { return Job.IsSupply || Job.Step == 1; }
 
-        public bool IsReflux()
-        {
-            var ascent = Job.GetTank().Ascent;
-            return Job.GetPlan().Water == WaterStyle.Circulate && ascent != null && ascent.IsReflux == 1;
-        }
+        public bool IsReflux() { return Job.Step == 2; }
 
         public override void Handler()
         {
             var plan = Job.GetPlan();
-            var tank = Job.GetTank();
+            var ascent = Job.GetTank().Ascent;
             double water = Math.Max(0, plan.WaterWeight - plan.FermentWeight);
             double hot = Math.Min(plan.HotWeight, water);
             if (Job.Step == 0 && hot <= 0)
@@ -58,17 +57,45 @@ namespace LineMeal.TankStates
             }
             if (Job.Step == 1 && plan.Water == WaterStyle.Hot)
             {
-                plan.Water = tank.Ascent != null ? WaterStyle.Circulate : WaterStyle.Cold;
+                plan.Water = ascent != null ? WaterStyle.Circulate : WaterStyle.Cold;
             }
-            if (IsStart && plan.Water == WaterStyle.Circulate && tank.Ascent != null && tank.Ascent.ScaleId > 0
-                && Context.DeviceProxy.GetWeight(tank.Ascent.ScaleId) * 1000 < Context.Params.AscentWaterOutWeight)
+            bool circulate = plan.Water == WaterStyle.Circulate && ascent != null;
+            if (Job.Step == 1 && !(circulate && ascent.IsWater == 1 && ascent.ScaleId > 0 && ascent.TransportSupply > 0))
+            {
+                Job.Step = 2;
+            }
+            if (Job.Step == 2 && !(circulate && ascent.IsReflux == 1 && ascent.TransportReflux > 0))
+            {
+                Job.Step = 3;
+            }
+            if (Job.Step == 1)
+            {
+                supply(ascent);
+                return;
+            }
+            if (Job.Step == 2)
+            {
+                reflux(ascent);
+                return;
+            }
+            if (IsStart && circulate && ascent.ScaleId > 0
+                && Context.DeviceProxy.GetWeight(ascent.ScaleId) * 1000 < Context.Params.AscentWaterOutWeight)
             {
                 Close();
                 plan.Water = WaterStyle.Cold;
                 return;
             }
-            string group = plan.Water == WaterStyle.Hot ? Group.WaterHot.Code : plan.Water == WaterStyle.Circulate ? Group.WaterAscent.Code : Group.Water.Code;
-            if (Fill(Job.Step == 0 ? hot : water, group, Context.Params.WaterSpeed))
+            bool runs = circulate && ascent.TransportRun > 0 && ascent.TransportSuspend > 0;
+            if (runs && !IsStart)
+            {
+                if (DateTime.Now < Job.NextTime)
+                {
+                    return;
+                }
+                Job.NextTime = DateTime.Now.AddSeconds(ascent.TransportRun);
+            }
+            string group = plan.Water == WaterStyle.Hot ? Group.WaterHot.Code : circulate ? Group.WaterAscent.Code : Group.Water.Code;
+            if (Fill(Job.Step == 0 ? hot : water, group, circulate ? Context.Params.AscentSpeed : Context.Params.WaterSpeed))
             {
                 if (Job.Step == 0)
                 {
@@ -80,17 +107,82 @@ namespace LineMeal.TankStates
                     Done();
                 }
             }
+            else if (runs && IsStart && DateTime.Now >= Job.NextTime)
+            {
+                Close();
+                Job.NextTime = DateTime.Now.AddSeconds(ascent.TransportSuspend);
+            }
+        }
+
+        /// <summary>Tops the ascent tank up with water to TransportSupply kg.</summary>
+        private void supply(AscentModel ascent)
+        {
+            if (IsStart && Context.IsImitated)
+            {
+                Context.DeviceProxy.ImitateWeight(ascent.ScaleId, ascent.TransportSupply);
+            }
+            if (Context.DeviceProxy.GetWeight(ascent.ScaleId) >= ascent.TransportSupply)
+            {
+                Close();
+                Job.Step = 2;
+                Context.Save();
+            }
+            else if (!IsStart)
+            {
+                Open(Group.AscentWater.Code, Context.Params.SupplySpeed);
+            }
+        }
+
+        /// <summary>Circulates the ascent tank for TransportReflux s.</summary>
+        private void reflux(AscentModel ascent)
+        {
+            if (!IsStart)
+            {
+                Job.NextTime = DateTime.Now.AddSeconds(ascent.TransportReflux);
+                Open(Group.AscentReflux.Code, Context.Params.BackSpeed);
+            }
+            else if (DateTime.Now >= Job.NextTime)
+            {
+                Close();
+                Job.Step = 3;
+                Context.Save();
+            }
         }
 
         protected override void Done() { Job.Next(TankStatus.Ferment); }
     }
 
+    /// <summary>
+    /// Adds the ferment water; the tank's fermenter first stirs for its AdvanceStir s (Step 0).
+    /// </summary>
     public class FermentState : TankState
     {
         public FermentState(TankJob job) : base(job) { }
 
         public override void Handler()
         {
+            var ferment = Job.GetTank().Ferment;
+            if (Job.Step == 0 && ferment != null && ferment.AdvanceStir > 0 && Job.GetPlan().FermentWeight > 0)
+            {
+                if (!Job.IsMark)
+                {
+                    Job.IsMark = true;
+                    Job.NextTime = DateTime.Now.AddSeconds(ferment.AdvanceStir);
+                    Context.DeviceProxy.OpenValve(ferment.MainId, (ushort)ferment.StirNum);
+                    Context.Save();
+                }
+                if (DateTime.Now < Job.NextTime)
+                {
+                    return;
+                }
+                // Left running when held on by hand or when the ferment group stirs in transport.
+                if (ferment.StirStatus == 0 && ferment.TransportStir == 0)
+                {
+                    Context.DeviceProxy.CloseValve(ferment.MainId, (ushort)ferment.StirNum);
+                }
+                Job.IsMark = false;
+            }
+            Job.Step = 1;
             if (Fill(Job.GetPlan().FermentWeight, Group.Ferment.Code, Context.Params.FermentSpeed))
             {
                 Done();
@@ -469,7 +561,7 @@ namespace LineMeal.TankStates
             {
                 water += Context.CurrentMeal.FieldWater * 1000 * Job.BranchOrder.Sum(i => Context.BranchAdvanceList[i].FieldList.Count(t => t.TotalWeight > 0));
             }
-            if (Fill(water, group, Context.Params.ClearSpeed))
+            if (Fill(water, group, Context.Params.ClearSpeed, Context.Params.ClearFly))
             {
                 Done();
             }

@@ -11,9 +11,6 @@ namespace LineMeal.TankStates
     public abstract class TankState
     {
         public const string TOWER_LOCK = "TOWER";
-        /// <summary>A weighing phase whose weight moves less than ALARM_WEIGHT g in ALARM_SECOND s raises its alarm.</summary>
-        public const int ALARM_SECOND = 120;
-        public const double ALARM_WEIGHT = 500;
 
         private double mWatchWeight;
         private DateTime mWatchTime;
@@ -90,19 +87,20 @@ namespace LineMeal.TankStates
         }
 
         /// <summary>
-        /// Reads the tank weight (g), after imitating it at imitate, and watches for a stall.
+        /// Reads the tank weight (g), after imitating it at imitate, and watches for a stall: a weight
+        /// that moves less than Params.AlarmWeight in the phase's alarm seconds raises its alarm.
         /// </summary>
         protected double Weigh(double imitate)
         {
             Job.Imitate(imitate);
             Weight = Job.GetWeight();
-            if (mWatchTime == DateTime.MinValue || Math.Abs(Weight - mWatchWeight) >= ALARM_WEIGHT)
+            if (mWatchTime == DateTime.MinValue || Math.Abs(Weight - mWatchWeight) >= Context.Params.AlarmWeight)
             {
                 mWatchWeight = Weight;
                 mWatchTime = DateTime.Now;
                 setAlarm(false);
             }
-            else if ((DateTime.Now - mWatchTime).TotalSeconds > ALARM_SECOND)
+            else if ((DateTime.Now - mWatchTime).TotalSeconds > alarmSecond())
             {
                 setAlarm(true);
             }
@@ -173,6 +171,23 @@ namespace LineMeal.TankStates
             {
                 Job.Speed = rate;
                 Context.DeviceProxy.ChangeSpeed(Job.GetTank().InverterId, rate);
+            }
+        }
+
+        private int alarmSecond()
+        {
+            var p = Context.Params;
+            switch (Job.Status)
+            {
+                case TankStatus.Water: return p.WaterAlarm;
+                case TankStatus.Ferment: return p.FermentAlarm;
+                case TankStatus.Dosing: return p.DosingAlarm;
+                case TankStatus.Charge: return p.ChargeAlarm;
+                case TankStatus.Push: return p.PushAlarm;
+                case TankStatus.Out: return p.FeedAlarm;
+                case TankStatus.WaterOut: return p.WaterOutAlarm;
+                case TankStatus.Drain: return p.DrainAlarm;
+                default: return p.CleanAlarm;
             }
         }
 
