@@ -52,16 +52,21 @@ namespace LineMaster.Tests
         {
             Assert.Equal("最小总量为100KG", LogicApi.AutoMakeFerment(mTank, 90, 4, 0, -1, false, 0, false));
             Assert.Equal("超出搅拌罐量程200KG", LogicApi.AutoMakeFerment(mTank, 250, 4, 0, -1, false, 0, false));
-            Assert.Equal("", LogicApi.AutoMakeFerment(mTank, 100, 4, 0, -1, false, 0, false));
+            // 100 kg at water:feed 4 is 80 kg water (a quarter hot) and 20 kg feed.
+            Assert.Equal("", LogicApi.AutoMakeFerment(mTank, 100, 4, 0, -1, true, 25, false));
             Assert.Equal("运行中", LogicApi.AutoTest(mTank, 50, 0, 0));
             var job = AutoManager.Context.Jobs[1];
             var handler = (MakeFermentStrategy)job.Handler;
-            wait(() => handler.Step == MakeFermentStep.Water);
+            wait(() => handler.Step == MakeFermentStep.HotWater);
             Assert.Equal("", LogicApi.AutoSuspend(1));
             wait(() => job.IsSuspend);
             Assert.Equal("先继续功能", LogicApi.AutoSkip(1));
             Assert.Equal("", LogicApi.AutoSuspend(1));
             wait(() => !job.IsSuspend);
+            DeviceManager.Scales[1].Weight = 20;
+            wait(() => handler.Step == MakeFermentStep.Water);
+            DeviceManager.Scales[1].Weight = 80;
+            wait(() => handler.Step == MakeFermentStep.Charge && ManualManager.IsStir(1));
             DeviceManager.Scales[1].Weight = 100;
             wait(() => handler.Step == MakeFermentStep.Transport);
             Assert.Equal("", LogicApi.AutoSkip(1));
@@ -83,12 +88,23 @@ namespace LineMaster.Tests
             Assert.Equal("水量超过搅拌罐容量", LogicApi.AutoCleanPipe(mTank, 70, new List<int> { id }, outs, true));
             Assert.False(AutoManager.Context.IsWork(1));
 
-            Assert.Equal("", LogicApi.AutoTest(mTank, 50, 0, 0));
-            var handler = (TestStrategy)AutoManager.Context.Jobs[1].Handler;
+            Assert.Equal("", LogicApi.AutoTest(mTank, 50, 1, 0));
+            var job = AutoManager.Context.Jobs[1];
+            var handler = (TestStrategy)job.Handler;
             // The job reads its start weight on its first tick.
             wait(() => AutoManager.IsRun());
             Thread.Sleep(700);
             DeviceManager.Scales[1].Weight = 50;
+            wait(() => handler.Step == TestStep.Mix && ManualManager.IsStir(1));
+            Assert.Equal("", LogicApi.AutoSuspend(1));
+            wait(() => job.IsSuspend);
+            Assert.False(ManualManager.IsStir(1));
+            Assert.Equal("", LogicApi.AutoSuspend(1));
+            wait(() => ManualManager.IsStir(1));
+            // The minute of mixing is still left after the resume.
+            Thread.Sleep(1000);
+            Assert.Equal(TestStep.Mix, handler.Step);
+            Assert.Equal("", LogicApi.AutoSkip(1));
             wait(() => handler.Step == TestStep.Transport);
             DeviceManager.Scales[1].Weight = 0;
             wait(() => handler.Step == TestStep.Water);

@@ -56,69 +56,6 @@ namespace LineMaster.Tests
         }
 
         [Fact]
-        public void MakeFerment_RunsItsStepsBySuspendResumeAndSkip()
-        {
-            // 100 kg at water:feed 4 is 80 kg water (a quarter hot) and 20 kg feed.
-            mContext.StartMakeFerment(mTank, 100, 4, 0, -1, true, 25, false);
-            var job = mContext.Jobs[mTank.No];
-            run(1);
-            mRig.Kg = 20;
-            run(2);
-            job.Suspend();
-            Assert.True(job.IsDoing);
-            run(1);
-            Assert.True(job.IsSuspend && !job.CanSkip);
-            job.Recovery();
-            run(1);
-            mRig.Kg = 80;
-            run(3);
-            job.Skip();
-            run(2);
-            Assert.Equal(MakeFermentStep.Mix, ((MakeFermentStrategy)job.Handler).Step);
-            run(4);
-            mRig.Kg = 0.5;
-            run(1);
-            Assert.True(mContext.IsWork(mTank.No));
-            mRig.Kg = 0;
-            run(1);
-            Assert.False(mContext.IsWork(mTank.No));
-            Assert.Equal(new[] {
-                OptGroup.WaterHot.Code + "+", OptGroup.WaterHot.Code + "-", OptGroup.Water.Code + "+",
-                OptGroup.Water.Code + "-", OptGroup.Water.Code + "+", OptGroup.Water.Code + "-",
-                OptGroup.Charge.Code + "+", "stir+", OptGroup.Charge.Code + "-", "stir-",
-                "stir+", "stir-", OptGroup.Reflux.Code + "+", OptGroup.Reflux.Code + "-",
-                OptGroup.FermentIn.Code + "+", OptGroup.FermentIn.Code + "-" }, mRig.Log);
-        }
-
-        [Fact]
-        public void Test_RoundsUntilEnded_KeepsMixTimeOverSuspend()
-        {
-            mContext.StartTest(mTank, 50, 1, 0);
-            var job = mContext.Jobs[mTank.No];
-            var test = (TestStrategy)job.Handler;
-            run(1);
-            mRig.Kg = 50;
-            run(2);
-            job.Suspend();
-            run(1);
-            job.Recovery();
-            run(1);
-            // One minute of mixing is still left after the resume.
-            Assert.Equal(TestStep.Mix, test.Step);
-            job.Skip();
-            run(2);
-            mRig.Kg = 0;
-            run(2);
-            Assert.Equal(TestStep.Water, test.Step);
-            job.End();
-            run(1);
-            Assert.False(mContext.IsWork(mTank.No));
-            Assert.Equal(new[] {
-                OptGroup.Water.Code + "+", OptGroup.Water.Code + "-", "stir+", "stir-", "stir+", "stir-",
-                OptGroup.FermentIn.Code + "+", OptGroup.FermentIn.Code + "-", OptGroup.Water.Code + "+", OptGroup.Water.Code + "-" }, mRig.Log);
-        }
-
-        [Fact]
         public void CleanPipe_DrainsThenPushesOneWeightPerOpenOutlet()
         {
             var db = DataManager.GetDb();

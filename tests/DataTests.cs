@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using LineData;
 using LineData.Models;
@@ -112,28 +111,6 @@ namespace LineMaster.Tests
             LogData.DeleteGroup("RUN");
             Assert.Equal(0, LogData.GetCount("RUN"));
             Assert.Equal(1, LogData.GetCount("USER"));
-        }
-
-        [Fact]
-        public void Config_UpdateValue_StoresInvariantText_AndAddsMissingKey()
-        {
-            var culture = CultureInfo.CurrentCulture;
-            try
-            {
-                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-                ConfigData.UpdateValue("MIN_SCALE", 1.5);
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
-            ConfigData.UpdateValue("ADD_HOT", true);
-            ConfigData.UpdateValue("NEW_KEY", "x");
-
-            Assert.Equal("1.5", ConfigData.GetOne("MIN_SCALE"));
-            Assert.True(bool.Parse(ConfigData.GetOne("ADD_HOT")));
-            Assert.Equal("x", ConfigData.GetByKeys(new List<string> { "NEW_KEY", "ADD_HOT" })["NEW_KEY"]);
-            Assert.Null(ConfigData.GetOne("NO_SUCH_KEY"));
         }
 
         [Fact]

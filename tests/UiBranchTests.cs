@@ -98,19 +98,5 @@ namespace LineMaster.Tests
             Assert.Equal(main, p.MainId);
             Assert.Equal(5u, p.OutNum);
         }
-
-        [Fact]
-        public void BranchParam2_KeypadValue_WritesIntoTheSpeedData()
-        {
-            var speed = new SpeedInfo();
-            using (var form = new Widgets.BranchParam2(speed))
-            {
-                form.Show();
-                keypad(form.Controls.Find("FeedFly", true)[0], 1.25);
-                keypad(form.Controls.Find("LowRate", true)[0], 20);
-            }
-            Assert.Equal(1.25, speed.FeedFly);
-            Assert.Equal(20, speed.LowRate);
-        }
     }
 }

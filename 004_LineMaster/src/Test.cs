@@ -110,11 +110,11 @@ namespace LineMaster
         Bitmap getImage(ushort valve)
         {
             // Every status other than CLOSE shows as lit, so an unknown state looks open.
-            if (DeviceManager.Main.GetValveStatus(valve) != ValveCmd.ValveParam.CLOSE)
+            if (DeviceManager.Main.GetValveStatus(valve) != ValveCmd.ValveParam.Close)
             {
-                return Properties.Resources.light;
+                return Properties.Resources.check_box_outline;
             }
-            return Properties.Resources.light_gray;
+            return Properties.Resources.check_box_outline_blank;
         }
 
         /// <summary>
@@ -124,9 +124,9 @@ namespace LineMaster
         {
             if (status)
             {
-                return Properties.Resources.light;
+                return Properties.Resources.check_box_outline;
             }
-            return Properties.Resources.light_gray;
+            return Properties.Resources.check_box_outline_blank;
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace LineMaster
         /// </summary>
         Color getColor(ushort valve)
         {
-            if (DeviceManager.Main.GetValveStatus(valve) != ValveCmd.ValveParam.CLOSE)
+            if (DeviceManager.Main.GetValveStatus(valve) != ValveCmd.ValveParam.Close)
             {
                 return Color.FromArgb(56, 189, 21);
             }
@@ -172,10 +172,10 @@ namespace LineMaster
             vAscentBack.BackColor = getColor(DeviceManager.GetValveNum(ValveConst.AscentBack.Code));
             vAscentClear.BackColor = getColor(DeviceManager.GetValveNum(ValveConst.AscentClear.Code));
 
-            vMainHigh.BackgroundImage = getStatus(DeviceManager.Main.MainHigh);
-            vMainLow.BackgroundImage = getStatus(DeviceManager.Main.MainLow);
-            vWaterHigh.BackgroundImage = getStatus(DeviceManager.Main.WaterHigh);
-            vWaterLow.BackgroundImage = getStatus(DeviceManager.Main.WaterLow);
+            vMainHigh.BackgroundImage = getStatus(DeviceManager.Main.AHigh);
+            vMainLow.BackgroundImage = getStatus(DeviceManager.Main.ALow);
+            vWaterHigh.BackgroundImage = getStatus(DeviceManager.Main.BHigh);
+            vWaterLow.BackgroundImage = getStatus(DeviceManager.Main.BLow);
 
             vDosingOut.BackColor = getColor(DeviceManager.GetValveNum(ValveConst.DosingOut.Code));
             vFermentOut.BackColor = getColor(DeviceManager.GetValveNum(ValveConst.FermentOut.Code));
@@ -332,10 +332,10 @@ namespace LineMaster
 
         private void Test_Load(object sender, EventArgs e)
         {
-            vMainHigh.BackgroundImage = getStatus(DeviceManager.Main.MainHigh);
-            vMainLow.BackgroundImage = getStatus(DeviceManager.Main.MainLow);
-            vWaterHigh.BackgroundImage = getStatus(DeviceManager.Main.WaterHigh);
-            vWaterLow.BackgroundImage = getStatus(DeviceManager.Main.WaterLow);
+            vMainHigh.BackgroundImage = getStatus(DeviceManager.Main.AHigh);
+            vMainLow.BackgroundImage = getStatus(DeviceManager.Main.ALow);
+            vWaterHigh.BackgroundImage = getStatus(DeviceManager.Main.BHigh);
+            vWaterLow.BackgroundImage = getStatus(DeviceManager.Main.BLow);
 
             // The valve number is written into each button's Text so that vMain_Click and getColor
             // can parse it back. The Text must stay a plain ushort number.
@@ -416,7 +416,7 @@ namespace LineMaster
                 // Button Text holds the valve number set in Test_Load. Only OPEN counts as open
                 // here, so any other state sends an open command. Empty or non-numeric text throws
                 // and is swallowed, so no command is sent.
-                if (DeviceManager.Main.GetValveStatus(ushort.Parse(s.Text)) == ValveCmd.ValveParam.OPEN)
+                if (DeviceManager.Main.GetValveStatus(ushort.Parse(s.Text)) == ValveCmd.ValveParam.Open)
                 {
                     DeviceManager.Main.CloseValve(ushort.Parse(s.Text));
                 }
@@ -747,7 +747,7 @@ namespace LineMaster
                     uint f = (uint)vBranch.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                     // Both values are cut to ushort for the status lookup. A lamp is green unless
                     // the valve reports CLOSE.
-                    Color c = DeviceManager.Branch.GetValveStatus((ushort)t, (ushort)f) == ValveCmd.ValveParam.CLOSE ? Color.Gray : Color.FromArgb(56, 189, 21);
+                    Color c = DeviceManager.Branch.GetValveStatus((ushort)t, (ushort)f) == ValveCmd.ValveParam.Close ? Color.Gray : Color.FromArgb(56, 189, 21);
 
                     // Handled suppresses the grid's own painting, so the fill, text and border
                     // below are all that appear.
@@ -787,7 +787,7 @@ namespace LineMaster
                     ushort f = (ushort)mBranch[vBranch.CurrentRow.Index].MainPort;
                     // Only CLOSE counts as closed here, so any other state sends a close command.
                     // This is the reverse of the rule in vMain_Click.
-                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.CLOSE)
+                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.Close)
                     {
                         DeviceManager.Branch.OpenValve(t, f);
                     }
@@ -800,7 +800,7 @@ namespace LineMaster
                 {
                     ushort t = (ushort)mBranch[vBranch.CurrentRow.Index].DeviceAddr;
                     ushort f = (ushort)mBranch[vBranch.CurrentRow.Index].BackPort;
-                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.CLOSE)
+                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.Close)
                     {
                         DeviceManager.Branch.OpenValve(t, f);
                     }
@@ -813,7 +813,7 @@ namespace LineMaster
                 {
                     ushort t = (ushort)mBranch[vBranch.CurrentRow.Index].DeviceAddr;
                     ushort f = (ushort)mBranch[vBranch.CurrentRow.Index].InPort;
-                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.CLOSE)
+                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.Close)
                     {
                         DeviceManager.Branch.OpenValve(t, f);
                     }
@@ -826,7 +826,7 @@ namespace LineMaster
                 {
                     ushort t = (ushort)mBranch[vBranch.CurrentRow.Index].DeviceAddr;
                     ushort f = (ushort)mBranch[vBranch.CurrentRow.Index].OutPort;
-                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.CLOSE)
+                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.Close)
                     {
                         DeviceManager.Branch.OpenValve(t, f);
                     }
@@ -839,7 +839,7 @@ namespace LineMaster
                 {
                     ushort t = (ushort)mBranch[vBranch.CurrentRow.Index].DeviceAddr;
                     ushort f = (ushort)mBranch[vBranch.CurrentRow.Index].EndPort;
-                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.CLOSE)
+                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.Close)
                     {
                         DeviceManager.Branch.OpenValve(t, f);
                     }
@@ -852,7 +852,7 @@ namespace LineMaster
                 {
                     ushort t = (ushort)mBranch[vBranch.CurrentRow.Index].DeviceAddr;
                     ushort f = (ushort)mBranch[vBranch.CurrentRow.Index].DrainPort;
-                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.CLOSE)
+                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.Close)
                     {
                         DeviceManager.Branch.OpenValve(t, f);
                     }
@@ -874,7 +874,7 @@ namespace LineMaster
                     // same row.
                     ushort t = (ushort)vField.Rows[e.RowIndex].Cells[1].Value;
                     ushort f = (ushort)vField.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-                    Color c = DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.CLOSE ? Color.Gray : Color.FromArgb(56, 189, 21);
+                    Color c = DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.Close ? Color.Gray : Color.FromArgb(56, 189, 21);
 
                     e.Handled = true;
                     string value = e.Value.ToString();
@@ -905,7 +905,7 @@ namespace LineMaster
                     // than from the cells.
                     ushort t = mBranch[vBranch.CurrentRow.Index].FieldList[vField.CurrentRow.Index].DeviceAddr;
                     ushort f = mBranch[vBranch.CurrentRow.Index].FieldList[vField.CurrentRow.Index].DevicePort;
-                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.CLOSE)
+                    if (DeviceManager.Branch.GetValveStatus(t, f) == ValveCmd.ValveParam.Close)
                     {
                         DeviceManager.Branch.OpenValve(t, f);
                     }

@@ -1,5 +1,5 @@
-// Stand-in for the toast messages of the TtUI (Toast) and LineUI (Toast2) libraries: a short-lived
-// borderless message window at the centre of the screen.
+// Stand-in for the toast message of the TtUI library (Toast): a short-lived borderless message
+// window at the centre of the screen.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -40,17 +40,6 @@ namespace TtUI
             form.FormClosed += (s, e) => timer.Dispose();
             timer.Start();
             form.Show();
-        }
-    }
-}
-
-namespace LineUI
-{
-    public static class Toast2
-    {
-        public static void Show(string message)
-        {
-            TtUI.Toast.Show(message);
         }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for the LineUI library: the power-group button of V3/FuncTestV3 and the display
-// helpers that 004_LineMaster calls (Toast2 is in Toast.cs).
+// The line's own UI helpers: the power-group button of V3/FuncTestV3, the toast, and the
+// display helpers for the tanks' level sensors and the board addresses.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -62,6 +62,14 @@ namespace LineUI
         public static ushort NumToAddr(int num)
         {
             return (ushort)(num / 100 * 256 + num % 100);
+        }
+    }
+
+    public static class Toast2
+    {
+        public static void Show(string message)
+        {
+            TtUI.Toast.Show(message);
         }
     }
 }
