@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using LineCore;
 using LineData;
 using LineData.Models;
@@ -67,6 +69,36 @@ namespace LineMaster.Tests
             }
             Assert.Equal(1, AscentData.GetList().Find(t => t.Id == ascentId).TransportStir);
             Assert.Equal(1, FermentData.GetOne(fermentId).TransportStir);
+        }
+
+        [Fact]
+        public void Placeholders_ASwitchDrawsItsState_AnIconButtonIsSeen()
+        {
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var page = new ParamV3();
+                form.Controls.Add(page);
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var hot = field<Controls.CheckButton>(page, "vHot");
+                Func<Color> drawn = () =>
+                {
+                    using (var image = new Bitmap(hot.Width, hot.Height))
+                    {
+                        hot.DrawToBitmap(image, new Rectangle(0, 0, hot.Width, hot.Height));
+                        return image.GetPixel(hot.Width / 2, hot.Height / 2);
+                    }
+                };
+                var unchecked_ = drawn();
+                click(hot);
+                Assert.True(hot.IsChecked);
+                Assert.NotEqual(unchecked_, drawn());
+            }
+            using (var form = new Field())
+            {
+                var close = (Bitmap)field<System.Windows.Forms.Control>(form, "vClose").BackgroundImage;
+                Assert.Equal(255, close.GetPixel(0, 0).A);
+            }
         }
     }
 }

@@ -16,6 +16,12 @@ namespace LineData
             return GetDb().Queryable<DosingModel>().Where(t => t.ShowStatus == 1).OrderBy("No").ToList();
         }
 
+        /// <summary>Sets the stir status.</summary>
+        public static void ChangeStatus(int id, int status)
+        {
+            GetDb().Updateable<DosingModel>(new Dictionary<string, object> { { "StirStatus", status } }).Where(t => t.Id == id).ExecuteCommand();
+        }
+
         public static void CloseAllStir()
         {
             GetDb().Updateable<DosingModel>(new Dictionary<string, object> { { "StirStatus", 0 } }).ExecuteCommand();

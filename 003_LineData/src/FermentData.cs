@@ -31,6 +31,12 @@ namespace LineData
             GetDb().Updateable<FermentModel>(new Dictionary<string, object> { { "TransportStir", value } }).Where(t => t.Id == id).ExecuteCommand();
         }
 
+        /// <summary>Sets the stir status.</summary>
+        public static void ChangeStatus(int id, int status)
+        {
+            GetDb().Updateable<FermentModel>(new Dictionary<string, object> { { "StirStatus", status } }).Where(t => t.Id == id).ExecuteCommand();
+        }
+
         public static void CloseAllStir()
         {
             GetDb().Updateable<FermentModel>(new Dictionary<string, object> { { "StirStatus", 0 } }).ExecuteCommand();

@@ -37,6 +37,12 @@ namespace LineData
             GetDb().Deleteable<PicklingModel>().In(id).ExecuteCommand();
         }
 
+        /// <summary>Sets the stir status.</summary>
+        public static void ChangeStatus(int id, int status)
+        {
+            GetDb().Updateable<PicklingModel>(new Dictionary<string, object> { { "StirStatus", status } }).Where(t => t.Id == id).ExecuteCommand();
+        }
+
         public static void CloseAllStir()
         {
             GetDb().Updateable<PicklingModel>(new Dictionary<string, object> { { "StirStatus", 0 } }).ExecuteCommand();

@@ -1,5 +1,6 @@
 using LineCore;
 using LineData.Models;
+using LineUI;
 using System;
 using System.Windows.Controls;
 
@@ -24,6 +25,8 @@ namespace LineMaster.Controls2
                 mData = data;
                 vTitle.Content = string.Format("发酵罐{0}", data.No);
                 CardView.ShowStir(vStir, data.MainId, data.StirNum);
+                vAuto.Visibility = vStir.Visibility;
+                vAuto.IsChecked = TaskManager.FermentAutoDict.ContainsKey(data.Id);
                 // Ph[addr][0] is pH and [1] the temperature, as on the ascent card.
                 if (data.SignalId > 0 && data.Addr > 0 && DeviceManager.Signals.ContainsKey(data.SignalId)
                     && DeviceManager.Signals[data.SignalId].IsFault.ContainsKey((byte)data.Addr) && !DeviceManager.Signals[data.SignalId].IsFault[(byte)data.Addr])
@@ -41,6 +44,71 @@ namespace LineMaster.Controls2
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// 切换搅拌: held on or off, kept by the monitor.
+        /// </summary>
+        private void vStir_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The label shows the live valve, so the click asks for the other state.
+                int status = DeviceManager.Mains[mData.MainId].GetValveStatus((ushort)mData.StirNum) == LineDevice.ValveCmd.ValveParam.Open ? 0 : 1;
+                LineData.FermentData.ChangeStatus(mData.Id, status);
+                MonitorManager.KeepFerment();
+                LineData.LogData.Add("USER", 0, (status == 1 ? "打开搅拌" : "关闭搅拌") + string.Format("[发酵罐{0}]", mData.No));
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// 定时搅拌: stops the running cycle, or asks the stir minutes and then the rest minutes
+        /// (0: one run) and starts one.
+        /// </summary>
+        private void vAuto_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (TaskManager.FermentAutoDict.ContainsKey(mData.Id))
+                {
+                    TaskManager.StopFermentAuto(mData.Id);
+                    return;
+                }
+                int minute = askMinutes(1);
+                int gap = minute > 0 ? askMinutes(0) : -1;
+                if (gap >= 0)
+                {
+                    var err = TaskManager.StartFermentAuto(mData.Id, minute, gap);
+                    if (!string.IsNullOrEmpty(err))
+                    {
+                        Toast2.Show(err);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>Whole minutes from the keypad, or -1 when it is closed without OK.</summary>
+        private static int askMinutes(int min)
+        {
+            int value = -1;
+            var key = new TtUI.NumKey();
+            key.SetMin(min);
+            key.SetMax(1440);
+            key.SetPlace(0);
+            key.SetNum(0);
+            key.Ok += (s, v) =>
+            {
+                value = (int)v;
+                key.Close();
+            };
+            key.ShowDialog();
+            return value;
         }
 
         private void vPic_Click(object sender, EventArgs e)

@@ -42,11 +42,11 @@ namespace LineMaster.Controls2
 
             // 获取运行上下文
             MealContext context = LineCore.MealManager.Contexts[tank.GroupId];
-            // A group with no configured tanks shows placeholders, and the job lookup is skipped.
-            if (context.TankList.Count > 0)
+            // A tank with no job in the context (no configured tanks, or feeding off since it was
+            // added) shows placeholders.
+            if (context.Jobs.TryGetValue(tank.Id, out TankJob job))
             {
                 // 配置的料罐
-                TankJob job = context.Jobs[tank.Id];
                 string status = LineMeal.Utils.GetTankStatus(job.Status);
                 if (job.Status == TankStatus.WaitStir || job.Status == TankStatus.Stir)
                 {
@@ -54,11 +54,10 @@ namespace LineMaster.Controls2
                 }
                 else if (job.Status == TankStatus.Water)
                 {
-                    if (job.GetPlan().Water == WaterStyle.Circulate)
+                    // Without a current water state (a restart, suspended since) the status has no
+                    // water detail.
+                    if (job.GetPlan().Water == WaterStyle.Circulate && job.CurrentState is WaterState state)
                     {
-                        // This cast yields null if the current state is not a WaterState, so the
-                        // IsSupply call below would throw then.
-                        WaterState state = job.CurrentState as WaterState;
                         if (state.IsSupply())
                         {
                             status += "[补回水]";

@@ -1,4 +1,5 @@
-// Images of the program: the art is missing, so each is a blank placeholder bitmap.
+// Images of the program: the art is missing, so each is a plain placeholder: a light (translucent
+// white) square with a thin gray border, filled for the checked box. The forms' .resx hold the same.
 using System.Drawing;
 
 namespace LineMaster.Properties
@@ -6,9 +7,15 @@ namespace LineMaster.Properties
     internal static class Resources
     {
         // A new bitmap on each get, as generated resource classes give.
-        private static Bitmap blank()
+        private static Bitmap blank(bool filled = false)
         {
-            return new Bitmap(1, 1);
+            var image = new Bitmap(16, 16);
+            using (var g = Graphics.FromImage(image))
+            {
+                g.Clear(filled ? Color.SteelBlue : Color.FromArgb(64, 255, 255, 255));
+                g.DrawRectangle(Pens.Gray, 0, 0, 15, 15);
+            }
+            return image;
         }
 
         internal static Bitmap BgImg => blank();
@@ -16,7 +23,7 @@ namespace LineMaster.Properties
         internal static Bitmap add2 => blank();
         internal static Bitmap backward => blank();
         internal static Bitmap btn => blank();
-        internal static Bitmap check_box_outline => blank();
+        internal static Bitmap check_box_outline => blank(true);
         internal static Bitmap check_box_outline_blank => blank();
         internal static Bitmap clear => blank();
         internal static Bitmap close => blank();
