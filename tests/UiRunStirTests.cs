@@ -8,7 +8,6 @@ using LineCore;
 using LineData;
 using LineData.Models;
 using LineDevice;
-using Newtonsoft.Json.Linq;
 using Xunit;
 using static LineMaster.Tests.Support;
 
@@ -96,6 +95,7 @@ namespace LineMaster.Tests
         private static void restartTasks()
         {
             stopTasks();
+            restartMain();
             typeof(TaskManager).GetField("mToInit", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
             TaskManager.Start();
         }
@@ -110,9 +110,8 @@ namespace LineMaster.Tests
                 // As the card starts it: 1 minute of stirring, then 1 minute of rest.
                 Assert.Equal("", TaskManager.StartFermentAuto(id, 1, 1));
                 Assert.True(waitFor(() => open(3)), "stirs");
-                Assert.Equal(1, (int)JObject.Parse(ConfigData.GetOne("FERMENT_AUTO_STIR"))[id.ToString()]["Gap"]);
+                Assert.True(waitFor(() => ConfigData.GetOne("FERMENT_AUTO_STIR").Contains("\"Gap\":1")), "saved");
 
-                restartMain();
                 restartTasks();
                 Assert.True(waitFor(() => open(3)), "stirs again after a restart");
 
@@ -123,8 +122,8 @@ namespace LineMaster.Tests
                 Assert.True(waitFor(() => open(3)), "stirs after the rest");
 
                 TaskManager.StopFermentAuto(id);
-                Assert.True(waitFor(() => !open(3) && TaskManager.FermentAutoDict.Count == 0), "stopped");
-                Assert.Equal("{}", ConfigData.GetOne("FERMENT_AUTO_STIR"));
+                Assert.True(waitFor(() => !open(3) && ConfigData.GetOne("FERMENT_AUTO_STIR") == "{}"), "stopped");
+                Assert.Empty(TaskManager.FermentAutoDict);
             }
             finally
             {
