@@ -11,6 +11,7 @@ using LineDevice;
 using LineMeal;
 using NPOI.XSSF.UserModel;
 using Xunit;
+using static LineMaster.Tests.Meal;
 using static LineMaster.Tests.Support;
 
 namespace LineMaster.Tests
@@ -91,18 +92,11 @@ namespace LineMaster.Tests
             var context = MealManager.Contexts[group];
             List<FieldAdvance> delivered;
             var phases = new List<string>();
-            context.Log += t => phases.Add(t);
             try
             {
-                context.UpdateMeal();
-                context.MealTime = DateTime.Now;
-                context.Run();
+                Meal.started(context, false, phases.Add);
                 var job = context.JobList[0];
-                for (var end = DateTime.Now.AddSeconds(150); job.Status != TankStatus.End; Thread.Sleep(10))
-                {
-                    Assert.True(DateTime.Now < end, "job stalled in " + job.Status);
-                    job.Run();
-                }
+                runUntil(job, () => job.Status == TankStatus.End, 150);
                 delivered = context.BranchAdvanceList[0].FieldList;
                 context.Run();
             }

@@ -10,6 +10,7 @@ using LineMeal;
 using LineMeal.TankStates;
 using LineMaster.V3;
 using Xunit;
+using static LineMaster.Tests.Meal;
 using static LineMaster.Tests.Ui;
 
 namespace LineMaster.Tests
@@ -67,28 +68,7 @@ namespace LineMaster.Tests
             base.Dispose();
         }
 
-        /// <summary>The group's context with its meal due now, started by one Run.</summary>
-        private MealContext started(bool imitated)
-        {
-            var context = MealManager.Contexts[mGroupId];
-            context.IsImitated = imitated;
-            context.UpdateMeal();
-            context.MealTime = DateTime.Now;
-            context.Run();
-            Assert.Equal(MealStatus.RUNNING, context.Status);
-            return context;
-        }
-
-        /// <summary>Runs the job until cond holds, at most 30 s.</summary>
-        private static void runUntil(TankJob job, Func<bool> cond)
-        {
-            var end = DateTime.Now.AddSeconds(30);
-            while (!cond())
-            {
-                Assert.True(DateTime.Now < end, "job stalled in " + job.Status);
-                job.Run();
-            }
-        }
+        private MealContext started(bool imitated) => Meal.started(MealManager.Contexts[mGroupId], imitated);
 
         /// <summary>Seconds from now until alarm holds, the job running (moved runs after its first tick).</summary>
         private static double alarmAfter(TankJob job, Func<bool> alarm, Action moved = null)

@@ -7,6 +7,7 @@ using LineData.Models;
 using LineDevice;
 using LineMeal;
 using Xunit;
+using static LineMaster.Tests.Meal;
 
 namespace LineMaster.Tests
 {
@@ -70,29 +71,7 @@ namespace LineMaster.Tests
             return DeviceManager.Scales[1].Weight * 1000;
         }
 
-        /// <summary>The group's context with its meal due now, started by one Run.</summary>
-        private MealContext started()
-        {
-            var context = MealManager.Contexts[mGroupId];
-            context.IsImitated = true;
-            context.Log += t => mLog.Add(t);
-            context.UpdateMeal();
-            context.MealTime = DateTime.Now;
-            context.Run();
-            Assert.Equal(MealStatus.RUNNING, context.Status);
-            return context;
-        }
-
-        /// <summary>Runs the job until cond holds, at most 30 s.</summary>
-        private static void runUntil(TankJob job, Func<bool> cond)
-        {
-            var end = DateTime.Now.AddSeconds(30);
-            while (!cond())
-            {
-                Assert.True(DateTime.Now < end, "job stalled in " + job.Status);
-                job.Run();
-            }
-        }
+        private MealContext started() => Meal.started(MealManager.Contexts[mGroupId], true, mLog.Add);
 
         [Fact]
         public void BuildAdvance_WeighsBranchesByHeadsAndPercent_FlagsFieldWithoutHeads()

@@ -7,6 +7,8 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using LineData;
+using LineMeal;
+using Xunit;
 
 namespace LineMaster.Tests
 {
@@ -110,6 +112,33 @@ namespace LineMaster.Tests
                 }
             }
             return false;
+        }
+    }
+
+    /// <summary>The feeding engine's context and jobs, run as MealTask runs them.</summary>
+    public static class Meal
+    {
+        /// <summary>The context with its meal due now, started by one Run; log gets the context's lines.</summary>
+        public static MealContext started(MealContext context, bool imitated, Action<string> log = null)
+        {
+            context.IsImitated = imitated;
+            context.Log += log;
+            context.UpdateMeal();
+            context.MealTime = DateTime.Now;
+            context.Run();
+            Assert.Equal(MealStatus.RUNNING, context.Status);
+            return context;
+        }
+
+        /// <summary>Runs the job until cond holds, at most seconds.</summary>
+        public static void runUntil(TankJob job, Func<bool> cond, int seconds = 30)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!cond())
+            {
+                Assert.True(DateTime.Now < end, "job stalled in " + job.Status);
+                job.Run();
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using LineCore;
 using LineDevice;
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -25,6 +26,18 @@ namespace LineMaster.Controls2
             bool open = DeviceManager.Mains[mainId].GetValveStatus((ushort)stirNum) == ValveCmd.ValveParam.Open;
             label.Content = open ? "搅拌开启" : "搅拌关闭";
             label.Background = open ? Brushes.LightSeaGreen : Brushes.Gray;
+        }
+
+        /// <summary>
+        /// Holds a stirrer on or off as the ascent card does: the click asks for the state the live
+        /// valve does not show, the monitor keeps it, and a USER log names the tank.
+        /// </summary>
+        public static void HoldStir(int mainId, uint stirNum, string name, Action<int> changeStatus, Func<bool> keep)
+        {
+            int status = DeviceManager.Mains[mainId].GetValveStatus((ushort)stirNum) == ValveCmd.ValveParam.Open ? 0 : 1;
+            changeStatus(status);
+            keep();
+            LineData.LogData.Add("USER", 0, (status == 1 ? "打开搅拌" : "关闭搅拌") + "[" + name + "]");
         }
 
         /// <summary>

@@ -53,11 +53,7 @@ namespace LineMaster.Controls2
         {
             try
             {
-                // The label shows the live valve, so the click asks for the other state.
-                int status = DeviceManager.Mains[mData.MainId].GetValveStatus((ushort)mData.StirNum) == LineDevice.ValveCmd.ValveParam.Open ? 0 : 1;
-                LineData.FermentData.ChangeStatus(mData.Id, status);
-                MonitorManager.KeepFerment();
-                LineData.LogData.Add("USER", 0, (status == 1 ? "打开搅拌" : "关闭搅拌") + string.Format("[发酵罐{0}]", mData.No));
+                CardView.HoldStir(mData.MainId, mData.StirNum, string.Format("发酵罐{0}", mData.No), status => LineData.FermentData.ChangeStatus(mData.Id, status), LineCore.MonitorManager.KeepFerment);
             }
             catch (Exception)
             {

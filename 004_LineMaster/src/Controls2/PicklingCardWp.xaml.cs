@@ -36,11 +36,7 @@ namespace LineMaster.Controls2
         {
             try
             {
-                // The label shows the live valve, so the click asks for the other state.
-                int status = LineCore.DeviceManager.Mains[mData.MainId].GetValveStatus((ushort)mData.StirNum) == LineDevice.ValveCmd.ValveParam.Open ? 0 : 1;
-                LineData.PicklingData.ChangeStatus(mData.Id, status);
-                LineCore.MonitorManager.KeepPickling();
-                LineData.LogData.Add("USER", 0, (status == 1 ? "打开搅拌" : "关闭搅拌") + string.Format("[酸洗桶{0}]", mData.No));
+                CardView.HoldStir(mData.MainId, mData.StirNum, string.Format("酸洗桶{0}", mData.No), status => LineData.PicklingData.ChangeStatus(mData.Id, status), LineCore.MonitorManager.KeepPickling);
             }
             catch (Exception)
             {
