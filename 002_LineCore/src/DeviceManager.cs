@@ -162,8 +162,8 @@ namespace LineCore
                             //变频器
                             else if (com.ComType == 2)
                             {
-                                // Only brands 0 and 1 create an inverter. The lines after this use
-                                // the same id as a key.
+                                // Only brands 0 and 1 create an inverter; a port of another brand
+                                // is skipped.
                                 if (com.DeviceBrand == 0)
                                 {
                                     mInverters.Add(com.Id, new V20());
@@ -171,6 +171,10 @@ namespace LineCore
                                 else if (com.DeviceBrand == 1)
                                 {
                                     mInverters.Add(com.Id, new Vlt());
+                                }
+                                else
+                                {
+                                    continue;
                                 }
                                 mInverters[com.Id].ComStyle = com.ComStyle;
                                 if (com.ComStyle == 0)
@@ -185,8 +189,8 @@ namespace LineCore
                             //称
                             else if (com.ComType == 3)
                             {
-                                // Only brands 0 and 1 create a scale. The lines after this use the
-                                // same id as a key.
+                                // Only brands 0 and 1 create a scale; a port of another brand is
+                                // skipped.
                                 if (com.DeviceBrand == 0)
                                 {
                                     mScales.Add(com.Id, new Xk2());
@@ -194,6 +198,10 @@ namespace LineCore
                                 else if (com.DeviceBrand == 1)
                                 {
                                     mScales.Add(com.Id, new Ind2());
+                                }
+                                else
+                                {
+                                    continue;
                                 }
                                 mScales[com.Id].ErrorLog += (w) =>
                                 {
@@ -802,6 +810,7 @@ namespace LineCore
             // removed.
             StopAllDevice();
             clearDevice();
+            mUpdateCom = true;
         }
 
         /// <summary>
