@@ -380,6 +380,10 @@ namespace LineCore
                 {
                     return "未配置发酵罐";
                 }
+                if (obj.Value == LineData.OptGroup.FermentAscent.Code && tank.Ascent == null)
+                {
+                    return "未配置回水罐";
+                }
             }
             else if (obj.Value == LineData.OptGroup.Dosing.Code || obj.Value == LineData.OptGroup.DosingWater.Code || obj.Value == LineData.OptGroup.DosingHot.Code || obj.Value == LineData.OptGroup.DosingOff.Code)
             {
