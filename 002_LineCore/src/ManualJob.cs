@@ -109,7 +109,11 @@ namespace LineCore
                     LogData.Add("RUN", 1, optGroup + ":" + ex.Message);
                 }
                 // Cleared whether or not the work threw.
-                mJobs[tank.No].IsDoing = false;
+                ManualJob doneJob;
+                if (mJobs.TryGetValue(tank.No, out doneJob))
+                {
+                    doneJob.IsDoing = false;
+                }
             }));
             thread.Start();
             return true;
@@ -130,7 +134,12 @@ namespace LineCore
             {
                 // OptGroup is read before the try block so the error log can still name the group
                 // if the stop fails.
-                string opt = mJobs[tankNo].OptGroup;
+                ManualJob stopJob;
+                if (!mJobs.TryGetValue(tankNo, out stopJob))
+                {
+                    return;
+                }
+                string opt = stopJob.OptGroup;
                 try
                 {
                     ManualJob job = mJobs[tankNo];
@@ -145,7 +154,7 @@ namespace LineCore
                 {
                     LogData.Add("RUN", 1, opt + ":" + ex.Message);
                 }
-                mJobs[tankNo].IsDoing = false;
+                stopJob.IsDoing = false;
                 // The entry is removed only when the stop succeeded. Removing it frees the tank
                 // for a new Start.
                 if (!IsFunc(tankNo))
@@ -236,9 +245,9 @@ namespace LineCore
         /// </summary>
         public static bool HasRun(int groupId)
         {
-            foreach (var item in mJobs)
+            foreach (var job in new List<ManualJob>(mJobs.Values))
             {
-                if(item.Value.Tank.GroupId == groupId)
+                if(job.Tank != null && job.Tank.GroupId == groupId)
                 {
                     return true;
                 }
