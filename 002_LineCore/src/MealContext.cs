@@ -870,11 +870,11 @@ namespace LineCore
                                     }
                                     if (feed.HasNext)
                                     {
-                                        feed.Fly = (int)(branch.SpeedData.FeedSwitchFly * 1000);
+                                        feed.Fly = (int)(branch.SpeedData.WaterSwitchFly * 1000);
                                     }
                                     else
                                     {
-                                        feed.Fly = (int)(branch.SpeedData.FeedFly * 1000);
+                                        feed.Fly = (int)(branch.SpeedData.WaterFly * 1000);
                                     }
                                     field.Feed.Add(feed);
                                 }
