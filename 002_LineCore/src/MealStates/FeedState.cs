@@ -28,7 +28,8 @@ namespace LineCore.MealStates
 
         /// <summary>
         /// Moves to the next feed step, or to the next field once this field's steps are used up.
-        /// IsStart is cleared only within the same field.
+        /// IsStart is cleared within the same field, and on a move to the next field when the pump
+        /// was stopped.
         /// </summary>
         private void nextCondition(MealContext.RaiseBranch branch, MealContext.RaiseField field)
         {
@@ -60,6 +61,10 @@ namespace LineCore.MealStates
             }
             else
             {
+                if (!mNext)
+                {
+                    IsStart = false;
+                }
                 Context.FeedProcessIndex = -1;
                 Context.FieldIndex++;
             }
