@@ -192,8 +192,9 @@ namespace LineCore.MealStates
                     return;
                 }
 
-                // A branch with no feed weight is skipped whole.
-                if (Context.BranchList[Context.BranchIndex].FeedWeight == 0)
+                // A branch with no feed weight or no fields is skipped whole.
+                if (Context.BranchList[Context.BranchIndex].FeedWeight == 0 ||
+                    Context.RaiseBranchList[Context.BranchIndex].FieldList.Count == 0)
                 {
                     if (Context.BranchIndex + 1 >= Context.RaiseBranchList.Count)
                     {
@@ -211,8 +212,7 @@ namespace LineCore.MealStates
                 }
 
                 var branch = Context.RaiseBranchList[Context.BranchIndex];
-                // A branch with no fields leaves FieldIndex at -1, and the indexing below would
-                // then fail.
+                // A branch with no fields was skipped above, so the first field is selected here.
                 if (branch.FieldList.Count > 0 && Context.FieldIndex == -1)
                 {
                     Context.FieldIndex = 0;
