@@ -60,7 +60,7 @@ namespace LineCore.MealStates
                 }
                 else
                 {
-                    if (Context.IsMainUp())
+                    if (Context.IsMainDown())
                     {
                         DeviceManager.Opt(DeviceMotion.MAIN_DRIAN, CoreManager.OptCloseCode, 0, Context.BranchList, Context.LastIndex, Context.FieldIndex);
                         Context.SendLog($"结束排水，称重：{DeviceManager.MainInd.Weight}KG");
