@@ -51,6 +51,11 @@ namespace LineCore
         {
             while (!mIsStop)
             {
+                if (mContext.JobList.Count <= mTankIndex)
+                {
+                    mIsStop = true;
+                    break;
+                }
                 try
                 {
                     mContext.JobList[mTankIndex].Run();
