@@ -64,6 +64,7 @@ aHbahuFS4FiJkBCTBU9XQ1eaTI/rt6Y7kirsf1hdPkwhBJ+0aZ6E2GGAg66cTr2M
                         }
                         else
                         {
+                            mLastTime = DateTime.Now;
                             if(!mIsKeepAscentOk)
                             {
                                 mIsKeepAscentOk = KeepAscent();
