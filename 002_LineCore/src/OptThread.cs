@@ -23,10 +23,14 @@ namespace LineCore
         /// </summary>
         public static void Run(Action task)
         {
+            if (mThread != null)
+            {
+                mThread.Abort();
+                mThread.Join();
+            }
+
             IsCompleted = false;
             IsError = false;
-
-            if (mThread != null) mThread.Abort();
             mThread = new Thread(() =>
             {
                 try
