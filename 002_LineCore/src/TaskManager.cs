@@ -72,6 +72,18 @@ namespace LineCore {
         /// </summary>
         private static AutoStir mAdd = null;
         private static HammerWork mHammer = null;
+        private static readonly object mLock = new object();
+
+        /// <summary>
+        /// Runs one valve command; a failure affects only that command, not the rest of the tick.
+        /// </summary>
+        private static void runValve(Action action) {
+            try {
+                action();
+            } catch(Exception) {
+
+            }
+        }
 
         private static void task() {
             while(mIsRun) {
@@ -102,10 +114,12 @@ namespace LineCore {
 
                     bool save = false;
 
-                    if(mAdd != null) {
-                        FermentAutoDict.Add(mAdd.Id, mAdd);
-                        mAdd = null;
-                        save = true;
+                    lock(mLock) {
+                        if(mAdd != null) {
+                            FermentAutoDict.Add(mAdd.Id, mAdd);
+                            mAdd = null;
+                            save = true;
+                        }
                     }
 
                     List<int> ids = new List<int>();
@@ -116,7 +130,7 @@ namespace LineCore {
                             // is ended instead.
                             var ferment = LineData.FermentData.GetOne(value.Id);
                             if(ferment != null && ferment.StirNum > 0) {
-                                DeviceManager.Mains[ferment.MainId].OpenValve((ushort)ferment.StirNum);
+                                runValve(() => DeviceManager.Mains[ferment.MainId].OpenValve((ushort)ferment.StirNum));
                             } else {
                                 value.ToStop = true;
                             }
@@ -140,7 +154,7 @@ namespace LineCore {
                                 } else {
                                     var ferment = LineData.FermentData.GetOne(value.Id);
                                     if(ferment != null && ferment.StirNum > 0) {
-                                        DeviceManager.Mains[ferment.MainId].CloseValve((ushort)ferment.StirNum);
+                                        runValve(() => DeviceManager.Mains[ferment.MainId].CloseValve((ushort)ferment.StirNum));
                                     } else {
                                         value.ToStop = true;
                                     }
@@ -156,7 +170,7 @@ namespace LineCore {
                         if(value.ToStop) {
                             var ferment = LineData.FermentData.GetOne(value.Id);
                             if(ferment != null && ferment.StirNum > 0) {
-                                DeviceManager.Mains[ferment.MainId].CloseValve((ushort)ferment.StirNum);
+                                runValve(() => DeviceManager.Mains[ferment.MainId].CloseValve((ushort)ferment.StirNum));
                             }
                             value.IsGap = false;
                             value.ToStop = false;
@@ -168,17 +182,21 @@ namespace LineCore {
 
                     // Removal is deferred because the dictionary cannot change while it is
                     // enumerated.
-                    foreach(int id in ids) {
-                        FermentAutoDict.Remove(id);
+                    lock(mLock) {
+                        foreach(int id in ids) {
+                            FermentAutoDict.Remove(id);
+                        }
                     }
 
                     if(save) {
                         LineData.ConfigData.UpdateValue("FERMENT_AUTO_STIR", JsonConvert.SerializeObject(FermentAutoDict));
                     }
 
-                    if(mHammer != null) {
-                        HammerWorkDict.Add(mHammer.Data.Id, mHammer);
-                        mHammer = null;
+                    lock(mLock) {
+                        if(mHammer != null) {
+                            HammerWorkDict.Add(mHammer.Data.Id, mHammer);
+                            mHammer = null;
+                        }
                     }
 
                     ids = new List<int>();
@@ -186,7 +204,7 @@ namespace LineCore {
                         HammerWork value = item.Value;
                         if(value.ToStart) {
                             if(value.Data.HammerNum > 0) {
-                                DeviceManager.Mains[value.Data.MainId].OpenValve((ushort)value.Data.HammerNum);
+                                runValve(() => DeviceManager.Mains[value.Data.MainId].OpenValve((ushort)value.Data.HammerNum));
                             } else {
                                 value.ToStop = true;
                             }
@@ -199,7 +217,7 @@ namespace LineCore {
                         if(value.NextTime < DateTime.Now) {
                             if(value.IsOpen) {
                                 if(value.Data.HammerNum > 0) {
-                                    DeviceManager.Mains[value.Data.MainId].CloseValve((ushort)value.Data.HammerNum);
+                                    runValve(() => DeviceManager.Mains[value.Data.MainId].CloseValve((ushort)value.Data.HammerNum));
                                 } 
                                 value.IsOpen = false;
                                 value.NextTime = DateTime.Now.AddSeconds(value.Data.HammerClose);                            
@@ -212,7 +230,7 @@ namespace LineCore {
 
                         if(value.ToStop) {
                             if(value.Data.HammerNum > 0) {
-                                DeviceManager.Mains[value.Data.MainId].CloseValve((ushort)value.Data.HammerNum);
+                                runValve(() => DeviceManager.Mains[value.Data.MainId].CloseValve((ushort)value.Data.HammerNum));
                             }
                             value.IsOpen = false;
                             value.ToStop = false;
@@ -221,8 +239,10 @@ namespace LineCore {
                         }
                     }
 
-                    foreach(int id in ids) {
-                        HammerWorkDict.Remove(id);
+                    lock(mLock) {
+                        foreach(int id in ids) {
+                            HammerWorkDict.Remove(id);
+                        }
                     }
                 } catch(Exception) {
 
@@ -240,55 +260,63 @@ namespace LineCore {
         /// phase ends Minute minutes from this call.
         /// </summary>
         public static string StartFermentAuto(int id,int minute,int gap) {
-            if(mAdd != null) {
-                return "稍后再试";
+            lock(mLock) {
+                if(mAdd != null) {
+                    return "稍后再试";
+                }
+                if(FermentAutoDict.ContainsKey(id)) {
+                    return "重复操作";
+                }
+                mAdd = new AutoStir();
+                mAdd.Minute = minute;
+                mAdd.Gap = gap;
+                mAdd.NextTime = DateTime.Now.AddMinutes(mAdd.Minute);
+                mAdd.ToStart = true;
+                mAdd.Id = id;
+                return string.Empty;
             }
-            if(FermentAutoDict.ContainsKey(id)) {
-                return "重复操作";
-            }
-            mAdd = new AutoStir();
-            mAdd.Minute = minute;
-            mAdd.Gap = gap;
-            mAdd.NextTime = DateTime.Now.AddMinutes(mAdd.Minute);
-            mAdd.ToStart = true;
-            mAdd.Id = id;
-            return string.Empty;
         }
 
         /// <summary>
         /// Only flags the entry; the worker closes the valve and removes it on its next tick.
         /// </summary>
         public static void StopFermentAuto(int id) {
-            if(FermentAutoDict.ContainsKey(id)) {
-                FermentAutoDict[id].ToStop = true;
+            lock(mLock) {
+                if(FermentAutoDict.ContainsKey(id)) {
+                    FermentAutoDict[id].ToStop = true;
+                }
             }
         }
 
         public static string StartHammer(int id) {
-            if(mHammer != null) {
-                return "稍后再试";
+            lock(mLock) {
+                if(mHammer != null) {
+                    return "稍后再试";
+                }
+                if(HammerWorkDict.ContainsKey(id)) {
+                    return "重复操作";
+                }
+                var tower = LineData.TowerData.GetOne(id);
+                // A tower without a hammer valve number is refused here, so the loop's HammerNum check
+                // only guards later changes.
+                if(tower == null || tower.HammerNum == 0) {
+                    return "数据错误";
+                }
+                mHammer = new HammerWork();
+                mHammer.Data = tower;
+                mHammer.ToStart = true;
+                mHammer.NextTime = DateTime.Now.AddSeconds(mHammer.Data.HammerOpen);
+                LineData.LogData.Add("USER", 1, $"启动料塔[{tower.No}]气锤");
+                return string.Empty;
             }
-            if(HammerWorkDict.ContainsKey(id)) {
-                return "重复操作";
-            }
-            var tower = LineData.TowerData.GetOne(id);
-            // A tower without a hammer valve number is refused here, so the loop's HammerNum check
-            // only guards later changes.
-            if(tower == null || tower.HammerNum == 0) {
-                return "数据错误";
-            }
-            mHammer = new HammerWork();
-            mHammer.Data = tower;
-            mHammer.ToStart = true;
-            mHammer.NextTime = DateTime.Now.AddSeconds(mHammer.Data.HammerOpen);
-            LineData.LogData.Add("USER", 1, $"启动料塔[{tower.No}]气锤");
-            return string.Empty;
         }
 
         public static void StopHammer(int id) {
-            if(HammerWorkDict.ContainsKey(id)) {
-                LineData.LogData.Add("USER", 1, $"停止料塔[{HammerWorkDict[id].Data.No}]气锤");
-                HammerWorkDict[id].ToStop = true;
+            lock(mLock) {
+                if(HammerWorkDict.ContainsKey(id)) {
+                    LineData.LogData.Add("USER", 1, $"停止料塔[{HammerWorkDict[id].Data.No}]气锤");
+                    HammerWorkDict[id].ToStop = true;
+                }
             }
         }
     }
