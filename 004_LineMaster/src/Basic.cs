@@ -104,6 +104,7 @@ namespace LineMaster
 
         private void vDebugMode_Changed(object sender, EventArgs e)
         {
+            CoreManager.IsDebug = vDebugMode.IsChecked;
             ConfigData.UpdateValue("MODE_DEBUG", CoreManager.IsDebug);
             CoreManager.RefreshDebug();
         }
