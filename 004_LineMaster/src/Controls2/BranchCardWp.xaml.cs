@@ -89,7 +89,7 @@ namespace LineMaster.Controls2
                         // A null tip is treated as empty, so fields without a tip match an empty
                         // or null card tip.
                         string ltip = string.IsNullOrEmpty(branch.FieldList[i].Tip) ? "" : branch.FieldList[i].Tip;
-                        if (ltip == tip)
+                        if (ltip == (tip ?? ""))
                         {
                             vDetail.Children.Add(new BranchItemWp());
                             mIndex.Add(i);
