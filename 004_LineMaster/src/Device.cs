@@ -74,8 +74,8 @@ namespace LineMaster
         public Device()
         {
             this.InitializeComponent();
-            // The Log handlers append to vLog directly; with this off, WinForms does not throw
-            // when a handler runs on a thread other than the UI thread.
+            // The Log handler passes its text to the UI thread before appending to vLog; with this
+            // off, WinForms does not throw when a control is touched from another thread.
             CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -155,6 +155,11 @@ namespace LineMaster
 
         private void log(string log)
         {
+            if (this.vLog.InvokeRequired)
+            {
+                this.vLog.BeginInvoke(new Action<string>(this.log), log);
+                return;
+            }
             this.vLog.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n");
         }
 
