@@ -641,6 +641,10 @@ namespace LineMaster
         {
             // If a routine is running, only that routine is stopped through stopAll. If the page
             // is idle, every device is stopped.
+            if (mThread != null)
+            {
+                mThread.Abort();
+            }
             if (!string.IsNullOrEmpty(FuncGroup))
             {
                 stopAll();
@@ -1014,33 +1018,47 @@ namespace LineMaster
 
         private void vMainDrain_Click(object sender, EventArgs e)
         {
-            if (vBranch.CurrentRow.Index > -1 && string.IsNullOrEmpty(FuncGroup))
+            try
             {
-                mBranchIndex = vBranch.CurrentRow.Index;
-
-                FuncGroup = "MAIN_DRIAN";
-                setFunc();
-                DeviceManager.Opt(FuncGroup, 0, int.Parse(vMainVltSpeed.Text), mBranch, mBranchIndex, mFieldIndex);
-
-                if (vMainIndCheck.IsChecked)
+                if (vBranch.CurrentRow.Index > -1 && string.IsNullOrEmpty(FuncGroup))
                 {
-                    toMainWeight(false);
+                    int speed = int.Parse(vMainVltSpeed.Text);
+                    mBranchIndex = vBranch.CurrentRow.Index;
+
+                    FuncGroup = "MAIN_DRIAN";
+                    setFunc();
+                    DeviceManager.Opt(FuncGroup, 0, speed, mBranch, mBranchIndex, mFieldIndex);
+
+                    if (vMainIndCheck.IsChecked)
+                    {
+                        toMainWeight(false);
+                    }
                 }
+            }
+            catch (Exception)
+            {
             }
         }
 
         private void vAscentClearFunc_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(FuncGroup))
+            try
             {
-                FuncGroup = "ASCENT_CLEAR";
-                setFunc();
-                DeviceManager.Opt(FuncGroup, 0, int.Parse(vMainVltSpeed.Text), mBranch, mBranchIndex, mFieldIndex);
-
-                if (vAscentIndCheck.IsChecked)
+                if (string.IsNullOrEmpty(FuncGroup))
                 {
-                    toAscentWeight(true);
+                    int speed = int.Parse(vMainVltSpeed.Text);
+                    FuncGroup = "ASCENT_CLEAR";
+                    setFunc();
+                    DeviceManager.Opt(FuncGroup, 0, speed, mBranch, mBranchIndex, mFieldIndex);
+
+                    if (vAscentIndCheck.IsChecked)
+                    {
+                        toAscentWeight(true);
+                    }
                 }
+            }
+            catch (Exception)
+            {
             }
         }
 
