@@ -188,11 +188,11 @@ namespace LineMaster.V2
                 using (FileStream file = File.Open(strFileName, FileMode.Open, FileAccess.Read,FileShare.ReadWrite))
                 {
                     // ".xlsx" must be tested first because ".xls" also matches inside ".xlsx".
-                    if (strFileName.IndexOf(".xlsx") > 0) // 2007版本
+                    if (strFileName.IndexOf(".xlsx", StringComparison.OrdinalIgnoreCase) > 0) // 2007版本
                     {
                         hssfworkbook = new XSSFWorkbook(file);
                     }
-                    else if (strFileName.IndexOf(".xls") > 0) // 2003版本
+                    else if (strFileName.IndexOf(".xls", StringComparison.OrdinalIgnoreCase) > 0) // 2003版本
                     {
                         hssfworkbook = new HSSFWorkbook(file);
                     }
