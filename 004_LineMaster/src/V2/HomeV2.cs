@@ -403,6 +403,10 @@ namespace LineMaster.V2
                     }
 
                 }
+                if (mBranchIndex >= mBranch.Count)
+                {
+                    mBranchIndex = mBranch.Count - 1;
+                }
             }
             freshBranch();
         }
