@@ -340,16 +340,7 @@ namespace LineMaster.V2
             if (mIsChargeSwitch)
             {
                 vChargeSwitch.IsChecked = mData.ChargeSwitch == 1;
-                this.mTower = TowerData.GetList(new List<int>() { mData.TankGroupId });
-                // Old tower items are removed from the layout and the map is cleared first,
-                // because switchPercent adds them again by id and Dictionary.Add throws on a
-                // duplicate key.
-                foreach (KeyValuePair<int, ChargeItem> item in mChargeItems)
-                {
-                    this.vContent.Controls.Remove(item.Value);
-                }
-                mChargeItems.Clear();
-                switchPercent();
+                freshTower();
             }
 
             if (mIsManyBranch)
@@ -379,6 +370,21 @@ namespace LineMaster.V2
             vWashPipe.IsChecked = mData.WashPipe == 1;
 
             calcStatus();
+        }
+
+        void freshTower()
+        {
+            int groupId = vGroupId.SelectedIndex > -1 ? mTankGroup[vGroupId.SelectedIndex].Id : mData.TankGroupId;
+            this.mTower = TowerData.GetList(new List<int>() { groupId });
+            // Old tower items are removed from the layout and the map is cleared first,
+            // because switchPercent adds them again by id and Dictionary.Add throws on a
+            // duplicate key.
+            foreach (KeyValuePair<int, ChargeItem> item in mChargeItems)
+            {
+                this.vContent.Controls.Remove(item.Value);
+            }
+            mChargeItems.Clear();
+            switchPercent();
         }
 
         void viewToData()
@@ -547,7 +553,7 @@ namespace LineMaster.V2
             try
             {
                 // A parse error or a missing tank group throws here and ends in the catch below,
-                // so nothing is saved and no message is shown.
+                // so nothing is saved and a message is shown.
                 viewToData();
                 List<int> branchIds = new List<int>();
                 List<int> dayCounts = new List<int>();
@@ -568,8 +574,9 @@ namespace LineMaster.V2
                 Toast2.Show("保存成功");
                 freshList();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Toast2.Show("保存失败：" + ex.Message);
             }
         }
 
@@ -869,6 +876,10 @@ namespace LineMaster.V2
             try
             {
                 calcStatus();
+                if (mIsChargeSwitch)
+                {
+                    freshTower();
+                }
             }
             catch (Exception)
             {
