@@ -93,13 +93,13 @@ namespace LineMaster.V3
 
         private void vTransportStir_Changed(object sender, EventArgs e) {
             // Saves, refreshes the feeding plan, then logs. If one step throws, the later steps
-            // are skipped and nothing is reported.
+            // are skipped and the error is shown.
             try {
                 var stir = vTransportStir.IsChecked ? 1 : 0;
                 LineData.AscentData.ChangeTransportStir(mData.Id, stir);
                 LineCore.MealManager.UpdateMeal();
                 LineData.LogData.Add("USER", 0, (stir == 1 ? "开启加回水搅拌" : "关闭加回水搅拌") + $"[回水罐{mData.No}]");
-            } catch (Exception) { } 
+            } catch (Exception ex) { LineUI.Toast2.Show(ex.Message); } 
         }
 
         private void setKeyboard(Control control, int place, double min, double max) {
@@ -110,62 +110,65 @@ namespace LineMaster.V3
             win.SetMin(min);
             win.SetMax(max);
             win.Ok += (s, w) => {
-                // The label is updated before saving, so it shows the new value even if the save
-                // throws.
-                control.Text = w.ToString();
-                // Each field is matched by control identity. A field with no branch here gets its
-                // text changed but is never saved.
+                // The label is updated only after its value is saved.
+                // Each field is matched by control identity. A field with no branch here is
+                // neither shown nor saved.
                 if (control == vRefluxSecond)
                 {
                     try
                     {
                         LineData.AscentData.ChangeTransportReflux(mData.Id, (int)w);
+                        control.Text = w.ToString();
                         LineCore.MealManager.UpdateMeal();
                         LineData.LogData.Add("USER", 0, $"加回水前回流{w}秒" + $"[回水罐{mData.No}]");
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { LineUI.Toast2.Show(ex.Message); }
                 }
                 else if (control == vLastWeight)
                 {
                     try
                     {
-                        // The pad allows one decimal here, but the cast truncates, so 12.7 is
-                        // shown but 12 is stored.
+                        // The pad allows one decimal here, but the cast truncates, so the label
+                        // shows the stored whole number.
                         LineData.AscentData.ChangeLastWeight(mData.Id, (int)w);
+                        control.Text = ((int)w).ToString();
                         LineCore.MealManager.UpdateMeal();
                         LineData.LogData.Add("USER", 0, $"底重{w}KG" + $"[回水罐{mData.No}]");
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { LineUI.Toast2.Show(ex.Message); }
                 }
                 else if (control == vTransportSupply)
                 {
                     try
                     {
                         LineData.AscentData.ChangeTransportSupply(mData.Id, (int)w);
+                        control.Text = w.ToString();
                         LineCore.MealManager.UpdateMeal();
                         LineData.LogData.Add("USER", 0, $"加回水前补水到{w}KG" + $"[回水罐{mData.No}]");
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { LineUI.Toast2.Show(ex.Message); }
                 }
                 else if (control == vTransportRun)
                 {
                     try
                     {
                         LineData.AscentData.ChangeTransportRun(mData.Id, (int)w);
+                        control.Text = w.ToString();
                         LineCore.MealManager.UpdateMeal();
                         LineData.LogData.Add("USER", 0, $"加回水运行{w}秒" + $"[回水罐{mData.No}]");
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { LineUI.Toast2.Show(ex.Message); }
                 }
                 else if (control == vTransportSuspend)
                 {
                     try
                     {
                         LineData.AscentData.ChangeTransportSuspend(mData.Id, (int)w);
+                        control.Text = w.ToString();
                         LineCore.MealManager.UpdateMeal();
                         LineData.LogData.Add("USER", 0, $"加回水暂停{w}秒" + $"[回水罐{mData.No}]");
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { LineUI.Toast2.Show(ex.Message); }
                 }
                 win.Close();
             };
