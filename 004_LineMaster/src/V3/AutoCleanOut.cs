@@ -104,8 +104,9 @@ namespace LineMaster.V3
                     Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Toast2.Show(ex.Message);
             }
             
         }
