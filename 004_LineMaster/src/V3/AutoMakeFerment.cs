@@ -43,9 +43,9 @@ namespace LineMaster.V3
                 }
                 Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Toast2.Show(ex.Message);
             }
         }
         /// <summary>
