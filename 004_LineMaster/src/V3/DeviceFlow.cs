@@ -11,7 +11,7 @@ namespace LineMaster.V3 {
 
         public DeviceFlow() {
             InitializeComponent();
-            // Lets handlers such as DeviceFlow_Log write to controls from whichever thread raises
+            // Lets handlers write to controls from whichever thread raises
             // them.
             CheckForIllegalCrossThreadCalls = false;
             // Runs after InitializeComponent, so it overrides the designer's CenterScreen setting.
@@ -61,7 +61,12 @@ namespace LineMaster.V3 {
 
         private void DeviceFlow_Log(string log) {
             try {
-                vLog.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n");
+                string line = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n";
+                if (vLog.InvokeRequired) {
+                    vLog.BeginInvoke(new Action(() => vLog.AppendText(line)));
+                } else {
+                    vLog.AppendText(line);
+                }
             } catch (Exception) {
 
             }
