@@ -126,8 +126,9 @@ namespace LineMaster.V3
             {
                 LineCore.DeviceManager.Inverters[mData.Id].InertiaBrake();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LineUI.Toast2.Show(ex.Message);
             }
         }
 
