@@ -79,6 +79,7 @@ namespace LineMaster.V3
             keyboard.SetMax(max);
             keyboard.Ok += (s, w) =>
             {
+                string old = control.Text;
                 control.Text = w.ToString();
                 // Only the stir-time label is saved here; any other control just gets its text
                 // set.
@@ -87,11 +88,14 @@ namespace LineMaster.V3
                     try
                     {
                         FermentData.ChangeAdvanceStir(mData.Id, (int)w);
+                        old = control.Text;
                         MealManager.UpdateMeal();
                         LogData.Add("USER", 0, $"加发酵水前搅拌{w}秒[发酵罐{mData.No}]");
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        control.Text = old;
+                        LineUI.Toast2.Show(ex.Message);
                     }
                 }
                 keyboard.Close();
@@ -105,19 +109,31 @@ namespace LineMaster.V3
             Close();
         }
 
+        private bool mRestoring;
+
         private void vTransportStir_Changed(object sender, EventArgs e)
         {
+            if (mRestoring) return;
+            bool saved = false;
             try
             {
                 int tmp = vTransportStir.IsChecked ? 1 : 0;
                 // Stored as 1 or 0, matching SetData. The order is save, refresh the feeding plan
                 // so it picks up the change, then log; an exception stops the later steps.
                 FermentData.ChangeTransportStir(mData.Id, tmp);
+                saved = true;
                 MealManager.UpdateMeal();
                 LogData.Add("USER", 0, (tmp == 1 ? "开启加发酵水搅拌" : "关闭加发酵水搅拌") + $"[发酵罐{mData.No}]");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (!saved)
+                {
+                    mRestoring = true;
+                    vTransportStir.IsChecked = !vTransportStir.IsChecked;
+                    mRestoring = false;
+                }
+                LineUI.Toast2.Show(ex.Message);
             }
         }
 
