@@ -202,6 +202,11 @@ namespace LineMaster
 
         void logHandler(string log)
         {
+            if (vLog.InvokeRequired)
+            {
+                vLog.BeginInvoke(new Action<string>(logHandler), log);
+                return;
+            }
             // Each entry gets a millisecond timestamp so that bus messages close in time can be
             // told apart.
             vLog.AppendText($"{DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff")}|{log}\n");

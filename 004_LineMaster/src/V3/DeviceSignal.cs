@@ -92,6 +92,11 @@ namespace LineMaster.V3
         {
             try
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new Action<string>(DeviceScale_Log), log);
+                    return;
+                }
                 vLog.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n");
             }
             catch (Exception)
