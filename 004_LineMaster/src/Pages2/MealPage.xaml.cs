@@ -210,6 +210,7 @@ namespace LineMaster.Pages2
                 }
                 catch (Exception ex)
                 {
+                    Toast2.Show("保存失败：" + ex.Message);
                 }
 
             };
@@ -354,8 +355,8 @@ namespace LineMaster.Pages2
             if (mIsChargeSwitch)
             {
                 vChargeSwitch.IsChecked = mData.ChargeSwitch == 1;
-                // The tower split depends on the session's TankGroupId, so it is rebuilt every
-                // time a session is loaded.
+                // The tower split depends on the selected tank group, so it is rebuilt every
+                // time a session is loaded and when a new session's group changes.
                 towerSwitch();
             }
             if (mIsManyBranch == false)
@@ -382,7 +383,7 @@ namespace LineMaster.Pages2
         private void towerSwitch()
         {
             mTowerSwitch.Clear();
-            var towerList = TowerData.GetList(new List<int> { mData.TankGroupId });
+            var towerList = TowerData.GetList(new List<int> { vGroupId.SelectedIndex > -1 ? mTankGroup[vGroupId.SelectedIndex].Id : mData.TankGroupId });
             // Tracks what is left of 100 as the towers are visited in the order TowerData returns
             // them.
             int last = 100;
@@ -607,6 +608,10 @@ namespace LineMaster.Pages2
             try
             {
                 calcStatus();
+                if (mIsChargeSwitch)
+                {
+                    towerSwitch();
+                }
             }
             catch (Exception)
             {
