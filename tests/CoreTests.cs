@@ -54,6 +54,8 @@ namespace LineMaster.Tests
                 add(0, sim.Main.Port);
                 add(1, sim.Board.Port);
                 add(2, sim.V20.Port);
+                // An inverter of a brand the program has no class for is left out; the ports after it still connect.
+                DataManager.GetDb().Insertable(new ComModel { No = 9, ComType = 2, DeviceBrand = 2, ComStyle = 1, Ip = "127.0.0.1", Port = sim.V20.Port }).ExecuteCommand();
                 add(3, sim.Scale.Port);
                 int signal = add(4, sim.Signal.Port);
                 var db = DataManager.GetDb();
@@ -142,18 +144,20 @@ namespace LineMaster.Tests
         });
 
         [Fact]
-        public void PicklingNeedsAPicklingTank()
+        public void ManualOpsNeedTheirTanks()
         {
             var db = DataManager.GetDb();
             int group = db.Insertable(new TankGroupModel { No = 1 }).ExecuteReturnIdentity();
             int tankId = db.Insertable(new TankModel { No = 1, GroupId = group, GroupNo = 1 }).ExecuteReturnIdentity();
             db.Insertable(new DosingModel { No = 1, TankId = tankId }).ExecuteCommand();
+            db.Insertable(new FermentModel { No = 1, TankId = tankId }).ExecuteCommand();
             MealManager.Init();
             try
             {
                 MealManager.Tasks[group].Suspend();
                 var tank = TankData.GetList().Single();
                 Assert.Equal("未配置酸洗桶", LogicApi.ManualStart(tank, 0, 0, 0, new KeyValuePair<string, string>("", OptGroup.Pickling.Code), new List<BranchModel>()));
+                Assert.Equal("未配置回水罐", LogicApi.ManualStart(tank, 0, 0, 0, new KeyValuePair<string, string>("", OptGroup.FermentAscent.Code), new List<BranchModel>()));
             }
             finally
             {

@@ -104,11 +104,14 @@ namespace LineMaster.Tests
         public Task FermentStirCycle_OpensAndClosesTheStirrer_SurvivesARestart_StopClosesIt() => Task.Run(() =>
         {
             int id = DataManager.GetDb().Insertable(new FermentModel { No = 1, MainId = MAIN, StirNum = 3 }).ExecuteReturnIdentity();
+            // A fermenter whose main board is gone: its valve fails, the other cycles go on.
+            int lost = DataManager.GetDb().Insertable(new FermentModel { No = 2, MainId = 99, StirNum = 7 }).ExecuteReturnIdentity();
             restartTasks();
             try
             {
+                Assert.Equal("", TaskManager.StartFermentAuto(lost, 1, 1));
                 // As the card starts it: 1 minute of stirring, then 1 minute of rest.
-                Assert.Equal("", TaskManager.StartFermentAuto(id, 1, 1));
+                Assert.True(waitFor(() => TaskManager.StartFermentAuto(id, 1, 1) == ""), "taken after the first");
                 Assert.True(waitFor(() => open(3)), "stirs");
                 Assert.True(waitFor(() => ConfigData.GetOne("FERMENT_AUTO_STIR").Contains("\"Gap\":1")), "saved");
 
@@ -122,6 +125,7 @@ namespace LineMaster.Tests
                 Assert.True(waitFor(() => open(3)), "stirs after the rest");
 
                 TaskManager.StopFermentAuto(id);
+                TaskManager.StopFermentAuto(lost);
                 Assert.True(waitFor(() => !open(3) && ConfigData.GetOne("FERMENT_AUTO_STIR") == "{}"), "stopped");
                 Assert.Empty(TaskManager.FermentAutoDict);
             }
