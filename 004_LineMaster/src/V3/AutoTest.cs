@@ -50,8 +50,8 @@ namespace LineMaster.V3
                 else {
                     Close();
                 }
-            } catch (Exception) {
-
+            } catch (Exception ex) {
+                Toast2.Show(ex.Message);
             }
         }
 
