@@ -59,6 +59,11 @@ namespace LineMaster.V3
         {
             try
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new Action<string>(DeviceInterver_Log), log);
+                    return;
+                }
                 vLog.AppendText(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff") + "|" + log + "\n");
             }
             catch (Exception)
@@ -126,8 +131,9 @@ namespace LineMaster.V3
             {
                 LineCore.DeviceManager.Inverters[mData.Id].InertiaBrake();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LineUI.Toast2.Show(ex.Message);
             }
         }
 
