@@ -7,7 +7,7 @@ using TtUI;
 
 namespace LineMaster
 {
-    /// <summary>Code half of ParamV3 (the designer half is ParamV3.cs).</summary>
+    /// <summary>Fields, load, save and keypad handlers of ParamV3 (the designer half is ParamV3.cs).</summary>
     public partial class ParamV3
     {
         private System.ComponentModel.IContainer components = null;
