@@ -442,18 +442,18 @@ namespace LineCore
             {
                 // Falls back to the main pump when no separate draw pump is set; with DrawPumpNum
                 // 0 and PumpNum 5, output 5 is switched.
-                uint num2 = tank.DrawPumpNum > 0 ? tank.DrawPumpNum : tank.PumpNum;
-                if (num2 > 0)
+                uint pumpNum = tank.DrawPumpNum > 0 ? tank.DrawPumpNum : tank.PumpNum;
+                if (pumpNum > 0)
                 {
                     var mn = DeviceManager.Mains[tank.MainId];
 
                     if (node.OptAction == 0)
                     {
-                        num += mn.OpenValve((ushort)num2) ? 0 : 1;
+                        num += mn.OpenValve((ushort)pumpNum) ? 0 : 1;
                     }
                     else
                     {
-                        num += mn.CloseValve((ushort)num2) ? 0 : 1;
+                        num += mn.CloseValve((ushort)pumpNum) ? 0 : 1;
                     }
                 }
             }

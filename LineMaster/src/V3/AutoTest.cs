@@ -40,11 +40,11 @@ namespace LineMaster.V3
                 // The three labels only ever hold keypad results or their designer defaults (50,
                 // 1, 100). Water amount is parsed as a double, mixing minutes and rest seconds as
                 // ints.
-                var aa = LineCore.LogicApi.AutoTest(mTank, double.Parse(this.vWaterWeight.Text), int.Parse(this.vMixMinute.Text), int.Parse(this.vSleepSeconds.Text));
+                var result = LineCore.LogicApi.AutoTest(mTank, double.Parse(this.vWaterWeight.Text), int.Parse(this.vMixMinute.Text), int.Parse(this.vSleepSeconds.Text));
                 // A non-empty return is shown to the user as a message and the form stays open so
                 // values can be changed. Null or empty closes the form.
-                if (!string.IsNullOrEmpty(aa)) {
-                    Toast2.Show(aa);
+                if (!string.IsNullOrEmpty(result)) {
+                    Toast2.Show(result);
                     return;
                 }
                 else {

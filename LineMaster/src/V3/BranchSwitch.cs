@@ -50,16 +50,16 @@ namespace LineMaster.V3
             mCom= ComData.GetList(0);
             foreach (var item in mBranch) {
                 var list = new List<BranchSwitchModel>();
-                foreach (var gg in mGroup) {
+                foreach (var group in mGroup) {
                     // Rules missing from storage are created with only the two ids set, so every
                     // branch lists every group. If duplicates exist, only the first is used.
-                    var ss = mSwtich.Count == 0 ? null :mSwtich.Where(w => w.BranchId == item.Id && w.BranchGroupId == gg.Id).FirstOrDefault();
-                    if (ss == null) {
-                        ss = new BranchSwitchModel();
-                        ss.BranchId = item.Id;
-                        ss.BranchGroupId = gg.Id;
+                    var rule = mSwtich.Count == 0 ? null :mSwtich.Where(w => w.BranchId == item.Id && w.BranchGroupId == group.Id).FirstOrDefault();
+                    if (rule == null) {
+                        rule = new BranchSwitchModel();
+                        rule.BranchId = item.Id;
+                        rule.BranchGroupId = group.Id;
                     }
-                    list.Add(ss);
+                    list.Add(rule);
                 }
                 mDict[item.Id] = list;
                 var check = new CheckItem();
