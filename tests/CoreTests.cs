@@ -60,6 +60,9 @@ namespace LineMaster.Tests
                 int signal = add(4, sim.Signal.Port);
                 var db = DataManager.GetDb();
                 db.Insertable(new TowerModel { No = 1, SignalId = signal, Addr = 3 }).ExecuteCommand();
+                // A return tank and a fermenter reading one pH address of the signal board.
+                db.Insertable(new AscentModel { No = 1, SignalId = signal, Addr = 4 }).ExecuteCommand();
+                db.Insertable(new FermentModel { No = 1, SignalId = signal, Addr = 4 }).ExecuteCommand();
                 int group = db.Insertable(new TankGroupModel { No = 1, IsMeal = true }).ExecuteReturnIdentity();
                 sim.SetSignalWeight(3, 800.5);
                 ConfigData.UpdateValue("NET_URL", cloud.Url);

@@ -731,16 +731,16 @@ namespace LineCore
                         dev.Ph.Clear();
                         foreach (var asc in ascList)
                         {
-                            // Address 0 is skipped. Each pH entry holds two values. A duplicate
-                            // byte address makes Add throw.
-                            if (one.Key == asc.SignalId && asc.Addr > 0)
+                            // Address 0 is skipped. Each pH entry holds two values. When two
+                            // entries meet at the same byte address, only the first is kept.
+                            if (one.Key == asc.SignalId && asc.Addr > 0 && !dev.Ph.ContainsKey((byte)asc.Addr))
                             {
                                 dev.Ph.Add((byte)asc.Addr, new double[2]);
                             }
                         }
                         foreach (var fer in fermentList)
                         {
-                            if (one.Key == fer.SignalId && fer.Addr > 0)
+                            if (one.Key == fer.SignalId && fer.Addr > 0 && !dev.Ph.ContainsKey((byte)fer.Addr))
                             {
                                 dev.Ph.Add((byte)fer.Addr, new double[2]);
                             }
