@@ -54,6 +54,12 @@ namespace LineMaster.Tests
             // Samples carry the number the caller set, for the close over TCP too.
             Assert.Equal(new[] { "7:5:True", "7:5:False" }, samples);
 
+            // A refused command fails and leaves the recorded state.
+            mSim.Main.Refuse = true;
+            Assert.False(main.OpenValve(5));
+            Assert.Equal(ValveCmd.ValveParam.Close, main.GetValveStatus(5));
+            mSim.Main.Refuse = false;
+
             // Cleared bit = active: B-high and A-high active, both lows inactive.
             mSim.Main.Sensors = 0x05;
             Assert.True(main.GetHighLow());
@@ -69,6 +75,10 @@ namespace LineMaster.Tests
             Assert.True(board.OpenValve(0x0100, 3));
             Assert.True(mSim.Board.IsOpen(0x0100, 3));
             Assert.Equal(ValveCmd.ValveParam.Open, board.GetValveStatus(0x0100, 3));
+            mSim.Board.Refuse = true;
+            Assert.False(board.CloseValve(0x0100, 3));
+            Assert.Equal(ValveCmd.ValveParam.Open, board.GetValveStatus(0x0100, 3));
+            mSim.Board.Refuse = false;
             Assert.True(board.BroadcastClose(Board.BROADCAST));
             Assert.True(WaitFor(() => !mSim.Board.IsOpen(0x0100, 3)));
             Assert.Equal(ValveCmd.ValveParam.Close, board.GetValveStatus(0x0100, 3));

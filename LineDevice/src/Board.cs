@@ -148,15 +148,17 @@ namespace LineDevice
                     {
                         this.SendLog(txt);
                         this.MakeGather(addr, port, open);
+                        var refused = false;
                         res = send(addr, ValveCmd.CmdType.SLAVE_CMD_VALVE, (byte)param, port, (byte[] buf) =>
                         {
                             // Byte 13 of the reply is the result flag, 0 means the node refused.
                             if (buf[13] == 0)
                             {
+                                refused = true;
                                 this.FailCount++;
                                 this.SendErrorLog(txt + "失败");
                             }
-                        });
+                        }) && !refused;
                         this.SendLog(txt + (res ? "成功" : "超时"));
                         if (!res)
                             this.SendErrorLog(txt + "超时");

@@ -66,8 +66,9 @@ namespace LineDevice
         }
         /// <summary>
         /// Sends an open command to one valve, or to all of them when num is ALL_VALVE. It tries up
-        /// to TIMEOUT_NUM times and returns true only on a reply. Locking on this instance
-        /// serialises all commands to one tank, so two frames never interleave on the shared port.
+        /// to TIMEOUT_NUM times and returns true only on a reply that does not refuse it. Locking on
+        /// this instance serialises all commands to one tank, so two frames never interleave on the
+        /// shared port.
         /// </summary>
         public bool OpenValve(ushort num)
         {
@@ -92,18 +93,19 @@ namespace LineDevice
                                 this.SendLog("打开阀：" + num.ToString());
                                 this.MakeGather(num, true);
                                 this.Port.Write(cmd, 0, cmd.Length);
+                                var refused = false;
                                 res = this.GetRes(cmd, (byte[] buf) =>
                                 {
                                     // Byte 13 of the reply is the result flag, and 0 means the
-                                    // device refused. The reply still counts as received, so no
-                                    // retry follows. FailCount is incremented while res stays
-                                    // true.
+                                    // device refused. A refusal counts as no reply, so the
+                                    // command is retried and the valve's state is kept.
                                     if (buf[13] == 0)
                                     {
+                                        refused = true;
                                         this.FailCount++;
                                         this.SendErrorLog(string.Format("打开阀{0}失败", num));
                                     }
-                                });
+                                }) && !refused;
                                 count++;
                             }
                         }
@@ -125,14 +127,16 @@ namespace LineDevice
                                 this.SendLog("打开阀：" + num.ToString());
                                 this.MakeGather(num, true);
                                 net.Write(cmd, 0, cmd.Length);
+                                var refused = false;
                                 res = this.GetNetRes(net, cmd, (byte[] buf) =>
                                 {
                                     if (buf[13] == 0)
                                     {
+                                        refused = true;
                                         this.FailCount++;
                                         this.SendErrorLog(string.Format("打开阀{0}失败", num));
                                     }
-                                });
+                                }) && !refused;
                                  net.Close();
                                 client.Close();
 
@@ -234,15 +238,17 @@ namespace LineDevice
                                 this.MakeGather(num, false);
                                 this.Port.Write(cmd, 0, cmd.Length);
                                 // A reply with byte 13 equal to 0 counts as a device refusal. It
-                                // ends the retries, and the recorded state is still set to closed.
+                                // counts as no reply, as in OpenValve.
+                                var refused = false;
                                 res = this.GetRes(cmd, (byte[] buf) =>
                                 {
                                     if (buf[13] == 0)
                                     {
+                                        refused = true;
                                         this.FailCount++;
                                         this.SendErrorLog(string.Format("关闭阀{0}失败", num));
                                     }
-                                });
+                                }) && !refused;
                                 count++;
                             }
                         }
@@ -262,14 +268,16 @@ namespace LineDevice
                                 this.SendLog("关闭阀：" + num.ToString());
                                 this.MakeGather(num, false);
                                 net.Write(cmd, 0, cmd.Length);
+                                var refused = false;
                                 res = this.GetNetRes(net, cmd, (byte[] buf) =>
                                 {
                                     if (buf[13] == 0)
                                     {
+                                        refused = true;
                                         this.FailCount++;
                                         this.SendErrorLog(string.Format("关闭阀{0}失败", num));
                                     }
-                                });
+                                }) && !refused;
                                 net.Close();
                                 client.Close();
 

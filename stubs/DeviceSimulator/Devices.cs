@@ -119,6 +119,9 @@ namespace DeviceSimulator
         /// <summary>Bits 3..0 = B-high, B-low, A-high, A-low; a cleared bit is an active sensor.</summary>
         public byte Sensors { get; set; } = 0x0F;
 
+        /// <summary>When set, valve commands are answered with result 0 and change nothing.</summary>
+        public bool Refuse { get; set; }
+
         public bool IsOpen(ushort addr, ushort port)
         {
             lock (mNodes)
@@ -143,7 +146,9 @@ namespace DeviceSimulator
                 {
                     int at = 9 + i * 5;
                     ushort value = (ushort)(f[at + 2] << 8 | f[at + 3]);
-                    if (f[at] == 0x11)
+                    if (f[at] == 0x11 && Refuse)
+                        result = 0;
+                    else if (f[at] == 0x11)
                         set(addr, value, f[at + 1] == 0x01);
                     else if (f[at] == 0x10 && f[at + 1] == 0x22)
                         result = Sensors;
