@@ -71,9 +71,9 @@ namespace LineMaster.V3
                 }
                 Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                LineUI.Toast2.Show("导出失败：" + ex.Message);
             }
         }
 
