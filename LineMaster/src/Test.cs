@@ -1081,7 +1081,7 @@ namespace LineMaster
                     setFunc();
                     DeviceManager.Opt(FuncGroup, 0, int.Parse(vMainVltSpeed.Text), mBranch, mBranchIndex, mFieldIndex);
 
-                    if (vMainIndCheck.IsChecked)
+                    if (vAscentIndCheck.IsChecked)
                     {
                         toAscentWeight(true);
                     }
@@ -1106,7 +1106,7 @@ namespace LineMaster
                     setFunc();
                     DeviceManager.Opt(FuncGroup, 0, int.Parse(vMainVltSpeed.Text), mBranch, mBranchIndex, mFieldIndex);
 
-                    if (vMainIndCheck.IsChecked)
+                    if (vAscentIndCheck.IsChecked)
                     {
                         toAscentWeight(true);
                     }
