@@ -109,30 +109,41 @@ namespace SqlSugar
     public class SqlSugarClient
     {
         /// <summary>One SQLite file is shared by every thread of the program: statements run one at a time.</summary>
-        static readonly object gate = new object();
+        internal static readonly object gate = new object();
         public ConnectionConfig CurrentConnectionConfig { get; }
         public CodeFirstProvider CodeFirst { get; }
+        public AdoProvider Ado { get; }
 
         public SqlSugarClient(ConnectionConfig config)
         {
             CurrentConnectionConfig = config;
             CodeFirst = new CodeFirstProvider(this);
+            Ado = new AdoProvider(this);
         }
 
         internal T Run<T>(string sql, List<object> args, Func<SqliteCommand, T> work)
         {
             lock (gate)
             {
-                using (var conn = new SqliteConnection(CurrentConnectionConfig.ConnectionString))
+                // Inside a transaction the statement runs on its connection, which stays open.
+                var conn = Ado.Connection ?? new SqliteConnection(CurrentConnectionConfig.ConnectionString);
+                try
                 {
-                    conn.Open();
+                    if (conn != Ado.Connection)
+                        conn.Open();
                     using (var cmd = conn.CreateCommand())
                     {
+                        cmd.Transaction = Ado.Transaction;
                         cmd.CommandText = sql;
                         for (int i = 0; i < (args?.Count ?? 0); i++)
                             cmd.Parameters.Add(new SqliteParameter("@p" + i, args[i] ?? DBNull.Value));
                         return work(cmd);
                     }
+                }
+                finally
+                {
+                    if (conn != Ado.Connection)
+                        conn.Dispose();
                 }
             }
         }
@@ -162,6 +173,54 @@ namespace SqlSugar
         public IUpdateable<T> Updateable<T>(T row) where T : class, new() => new IUpdateable<T>(this, new List<T> { row });
         public IUpdateable<T> Updateable<T>(List<T> rows) where T : class, new() => new IUpdateable<T>(this, rows);
         public IDeleteable<T> Deleteable<T>() where T : class, new() => new IDeleteable<T>(this);
+    }
+
+    /// <summary>
+    /// The client's transaction: from BeginTran to its commit or rollback every statement of the
+    /// client runs on one connection, and the other threads' statements wait.
+    /// </summary>
+    public class AdoProvider
+    {
+        readonly SqlSugarClient db;
+        internal SqliteConnection Connection;
+        internal SqliteTransaction Transaction;
+        internal AdoProvider(SqlSugarClient db) { this.db = db; }
+
+        public void BeginTran()
+        {
+            System.Threading.Monitor.Enter(SqlSugarClient.gate);
+            try
+            {
+                Connection = new SqliteConnection(db.CurrentConnectionConfig.ConnectionString);
+                Connection.Open();
+                Transaction = Connection.BeginTransaction();
+            }
+            catch
+            {
+                end();
+                throw;
+            }
+        }
+
+        public void CommitTran()
+        {
+            try { Transaction.Commit(); }
+            finally { end(); }
+        }
+
+        public void RollbackTran()
+        {
+            try { Transaction.Rollback(); }
+            finally { end(); }
+        }
+
+        void end()
+        {
+            Connection?.Dispose();
+            Connection = null;
+            Transaction = null;
+            System.Threading.Monitor.Exit(SqlSugarClient.gate);
+        }
     }
 
     public class CodeFirstProvider

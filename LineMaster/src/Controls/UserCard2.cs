@@ -70,6 +70,9 @@ namespace LineMaster.Controls
                     var beforeL = LineData.BranchData.GetList(null);
                     var nextL   = LineData.BranchSubData.GetList(null);
 
+                    // The swap runs in one transaction, so a failure leaves both tables as they
+                    // were.
+                    LineData.DataManager.BeginTran();
                     foreach (var item in beforeL)
                     {
                         LineData.BranchData.DeleteOne(item.Id);
@@ -93,6 +96,7 @@ namespace LineMaster.Controls
                         item.MakeClone(data);
                         LineData.BranchData.AddOne(data);
                     }
+                    LineData.DataManager.CommitTran();
 
                     // Recording the new index lets a repeat click report no change.
                     LineData.ConfigData.UpdateValue("BRANCH_SUB_STATUS", vBranchSub.SelectedIndex);
@@ -112,6 +116,7 @@ namespace LineMaster.Controls
             }
             catch (Exception)
             {
+                LineData.DataManager.RollbackTran();
                 TtUI.Toast.Show("保存出错");
             }
         }
