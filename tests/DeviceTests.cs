@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using DeviceSimulator;
 using LineDevice;
@@ -16,6 +17,9 @@ namespace LineMaster.Tests
 
         public DeviceTests()
         {
+            // The test classes run side by side with blocking bodies; a connect probe's
+            // completion needs a free pool thread within its 1 s.
+            ThreadPool.SetMinThreads(32, 32);
             mSim.Start();
             Directory.CreateDirectory(mDir);
         }
